@@ -198,7 +198,6 @@ public class charScript : MonoBehaviour
 			((SpriteRenderer) GetComponent(typeof(SpriteRenderer))).sprite = boyLeftHold[spriteIndex];
 
 		// On death, level8 loads the map and every other level reloads the current scene.
-		// LoadLevel takes effect after the frame, so the second call is the one that lands.
 		if (GLvars.charHealth <= 0)
 		{
 			GLvars.wonLevel = false;
@@ -206,7 +205,8 @@ public class charScript : MonoBehaviour
 			GLvars.currWeapon = "unequipped";
 			if (GLvars.level8 == true)
 			 	Application.LoadLevel("map");
-			Application.LoadLevel(level);
+			else
+				Application.LoadLevel(level);
 		}
 
 		// All four weapon branches share the slowed speed of 0.02. Unarmed movement is the fastest
