@@ -15,6 +15,8 @@ public abstract class GameTest
 		Scenes.Add<GLvars>("GLvars");
 		Host.Frame();
 		Host.Reset();
+		// Statics a fresh run starts with that GLvars.Start leaves as they are.
+		GLvars.ask = GLvars.slow = charScript.attack = false;
 	}
 
 	protected static void Frames(int count = 1)
