@@ -1,5 +1,6 @@
 // The tests' shared helper: each test starts from an empty scene at time 0 with the run's defaults,
 // builds what it needs with the start's scenes (example/Scenes.cs) and plays frames as the start does.
+using System;
 using System.Linq;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -65,6 +66,12 @@ public abstract class GameTest
 		charScript player = Load<charScript>("level" + level);
 		Play();
 		return player;
+	}
+
+	/// <summary>Scenes.Add for a script class chosen at run time.</summary>
+	protected static MonoBehaviour Add(Type script, string name)
+	{
+		return (MonoBehaviour)typeof(Scenes).GetMethod("Add").MakeGenericMethod(script).Invoke(null, new object[] { name, 0f, 0f, "Untagged" });
 	}
 
 	protected static T Find<T>() where T : Object

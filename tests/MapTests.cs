@@ -16,7 +16,7 @@ public class MapTests : GameTest
 	static MonoBehaviour Menu(Type menu)
 	{
 		Host.Reset();
-		MonoBehaviour script = (MonoBehaviour)typeof(Scenes).GetMethod("Add").MakeGenericMethod(menu).Invoke(null, new object[] { "map", 0f, 0f, "Untagged" });
+		MonoBehaviour script = Add(menu, "map");
 		Frames();
 		return script;
 	}

@@ -122,7 +122,7 @@ public class ShotTests : GameTest
 	[InlineData(typeof(sirenBullet))]
 	public void EnemyShotsEndOnATriggerAndSpareOthers(Type kind)
 	{
-		MonoBehaviour shot = (MonoBehaviour)typeof(Scenes).GetMethod("Add").MakeGenericMethod(kind).Invoke(null, new object[] { "shot", 0f, 0f, "Untagged" });
+		MonoBehaviour shot = Add(kind, "shot");
 		GameObject monster = Player();
 		monster.tag = "monster";
 		Touch(shot, monster);

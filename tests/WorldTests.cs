@@ -52,7 +52,7 @@ public class WorldTests : GameTest
 		GLvars.charHealth = 50;
 		GameObject monster = Player();
 		monster.tag = "monster";
-		Touch((Component)typeof(Scenes).GetMethod("Add").MakeGenericMethod(kind).Invoke(null, new object[] { "thing", 0f, 0f, "Untagged" }), monster);
+		Touch(Add(kind, "thing"), monster);
 		Frames();
 		Assert.Equal((0, 50, false, false), (GLvars.gold, GLvars.charHealth, GLvars.fleeceGot, GLvars.jumpOnBox));
 		Assert.NotNull(Find<MonoBehaviour>());
