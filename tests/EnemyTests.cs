@@ -4,8 +4,6 @@ using Xunit;
 
 public class EnemyTests : GameTest
 {
-	static float X(Component thing) { return thing.transform.position.x; }
-
 	static monsterReal2 Patrol(int level)
 	{
 		typeof(GLvars).GetField("level" + level).SetValue(null, true);

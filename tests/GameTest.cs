@@ -84,6 +84,9 @@ public abstract class GameTest
 		return Object.FindObjectsOfType(typeof(Transform)).Count(t => ((Transform)t).gameObject.name == name);
 	}
 
+	protected static float X(Component thing) { return thing.transform.position.x; }
+	protected static float Y(Component thing) { return thing.transform.position.y; }
+
 	protected static GameObject Player(float x = 0)
 	{
 		GameObject player = new GameObject("player");

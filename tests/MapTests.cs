@@ -6,6 +6,9 @@ using Xunit;
 
 public class MapTests : GameTest
 {
+	public static readonly TheoryData<Type> Menus = new TheoryData<Type>
+		{ typeof(map), typeof(LevelSelect), typeof(LevelSelectWithMarker), typeof(LevelSelectTextOnly), typeof(LevelSelector) };
+
 	static void Won(int won)
 	{
 		for (int level = 1; level <= 8; level++)
@@ -90,11 +93,7 @@ public class MapTests : GameTest
 	}
 
 	[Theory]
-	[InlineData(typeof(map))]
-	[InlineData(typeof(LevelSelect))]
-	[InlineData(typeof(LevelSelectWithMarker))]
-	[InlineData(typeof(LevelSelectTextOnly))]
-	[InlineData(typeof(LevelSelector))]
+	[MemberData(nameof(Menus))]
 	public void EachMenuOnlyRaisesTheTiersOfTheWonRun(Type menu)
 	{
 		Won(7);
@@ -127,11 +126,7 @@ public class MapTests : GameTest
 	}
 
 	[Theory]
-	[InlineData(typeof(map))]
-	[InlineData(typeof(LevelSelect))]
-	[InlineData(typeof(LevelSelectWithMarker))]
-	[InlineData(typeof(LevelSelectTextOnly))]
-	[InlineData(typeof(LevelSelector))]
+	[MemberData(nameof(Menus))]
 	public void EachMenuTakesAwayWhatUnwonStagesGave(Type menu)
 	{
 		Won(1);

@@ -6,9 +6,6 @@ using Object = UnityEngine.Object;
 
 public class PlayerTests : GameTest
 {
-	static float X(Component thing) { return thing.transform.position.x; }
-	static float Y(Component thing) { return thing.transform.position.y; }
-
 	[Fact]
 	public void ArrowsWalkThePlayerByCharSpeed()
 	{

@@ -5,8 +5,6 @@ using Xunit;
 
 public class ShotTests : GameTest
 {
-	static float X(Component thing) { return thing.transform.position.x; }
-
 	/// <summary>A monster of the kind its tag names, after its Start.</summary>
 	static MonoBehaviour Monster(string tag)
 	{
