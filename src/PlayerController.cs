@@ -679,10 +679,10 @@ public class PlayerController : MonoBehaviour
 					vector31.y = num43;
 					hook.transform.localPosition = vector31;
 				}
+				// totalY also counts falling steps, so it drops again on the way down. It is reset to
+				// 0 on landing.
+				totalY += yVel;
 			}
-			// totalY also counts falling steps, so it drops again on the way down. It is reset to
-			// 0 on landing.
-			totalY += yVel;
 		}
 		// Gravity when not jumping: with no ground contact the player falls one jumpSpeed step per
 		// frame.

@@ -517,8 +517,8 @@ public class charScript : MonoBehaviour
 				transform.position = new Vector3(transform.position.x, transform.position.y + yVel, transform.position.z);
 				if (GLvars.hookLanded == true)
 					hook.transform.localPosition = new Vector3(hook.transform.localPosition.x, hook.transform.localPosition.y + yVel * -0.335f, hook.transform.localPosition.z);			
+				totalY += yVel;
 			}			
-			totalY += yVel;
 		}
 		
 		// Walking off an edge, or any moment with no ground underneath, makes the character fall

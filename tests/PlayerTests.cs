@@ -58,20 +58,30 @@ public class PlayerTests : GameTest
 	}
 
 	[Fact]
-	public void UpJumpsToJumpHeightAndFallsBackToLand()
+	public void UpJumpsToJumpHeightAndFallsBackToLandEachTime()
 	{
 		charScript player = Island(2);
-		float ground = Y(player), top = ground;
-		Key("up");
-		for (int frame = 0; frame < 60; frame++)
-		{
-			Play();
-			top = Math.Max(top, Y(player));
-		}
-		Assert.InRange(top - ground, GLvars.jumpHeight - 0.01f, GLvars.jumpHeight + GLvars.jumpSpeed + 0.01f);
-		Assert.Equal(ground, Y(player), 3);
+		Assert.All(TwoJumps(player), rise => Assert.Equal(GLvars.jumpHeight, rise, 2));
 		Assert.True(GLvars.land);
 		Assert.False(player.jump);
+	}
+
+	/// <summary>How high each of two jumps in a row lifts the player; each ends back on the ground.</summary>
+	static float[] TwoJumps(Component player)
+	{
+		float ground = Y(player);
+		float[] rises = new float[2];
+		for (int jump = 0; jump < 2; jump++)
+		{
+			Key("up");
+			for (int frame = 0; frame < 60; frame++)
+			{
+				Play();
+				rises[jump] = Math.Max(rises[jump], Y(player) - ground);
+			}
+			Assert.Equal(ground, Y(player), 3);
+		}
+		return rises;
 	}
 
 	[Fact]
@@ -238,7 +248,8 @@ public class PlayerTests : GameTest
 	public void PlayerControllerWalksOnItsOwnStaticsAndDiesLikeThePlayer()
 	{
 		GLvars.level2 = true;
-		PlayerController player = Scenes.Add<PlayerController>("player", 0, 1, "player");
+		PlayerController player = Scenes.Solid<PlayerController>("player", 0, 1, "player");
+		Scenes.Solid<solidScript>("ground", 0, 0);
 		player.sword.AddComponent<Collider>();
 		player.hook.AddComponent<Collider>();
 		Frames();
@@ -246,6 +257,7 @@ public class PlayerTests : GameTest
 		float x = X(player);
 		Key("left", 10);
 		Assert.Equal(x - 0.5f, X(player), 3);
+		Assert.All(TwoJumps(player), rise => Assert.Equal(GLvars.jumpHeight, rise, 2));
 		GLvars.charHealth = 0;
 		Frames();
 		Assert.Equal("level2", Application.loadedLevelName);
