@@ -1,7 +1,8 @@
 // The start: plays the game on the stand-in engine from the title scene. Each line of standard input is
 // one frame's input: a key name with an optional count of frames to hold it, "click LABEL" (a button's
 // label or its texture's name), or an empty line for a frame with no input. It prints what a player
-// would see: each scene, the texts and buttons as they show or change, and the player on an island.
+// would see: each scene, the texts and buttons as they show or change, the sprites the scripts show or
+// hide, and the player on an island.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +11,7 @@ using Object = UnityEngine.Object;
 
 string scene = null, buttons = "", hero = "";
 Dictionary<GUIText, (string, bool)> texts = new Dictionary<GUIText, (string, bool)>();
+Dictionary<Renderer, bool> sprites = new Dictionary<Renderer, bool>();
 
 Scenes.Register();
 Application.LoadLevel("title");
@@ -47,6 +49,8 @@ void Step()
 		// A new scene starts and shows in a frame of its own before the next input.
 		scene = Application.loadedLevelName;
 		texts.Clear();
+		// The sprites as the scene is built print nothing; from its first frame on, changes print.
+		sprites = Object.FindObjectsOfType(typeof(Renderer)).Cast<Renderer>().ToDictionary(sprite => sprite, sprite => sprite.enabled);
 		Console.WriteLine("== " + scene + " ==");
 		Step();
 		return;
@@ -57,6 +61,13 @@ void Step()
 		texts[text] = (text.text, text.enabled);
 		if (text.text != "" && (!known || last.text != text.text || !last.enabled && text.enabled))
 			Console.WriteLine(text.gameObject.name + ": " + text.text.Replace("\n", "/"));
+	}
+	foreach (Renderer sprite in Object.FindObjectsOfType(typeof(Renderer)).Cast<Renderer>())
+	{
+		// A clone prints nothing as it first appears.
+		if (sprites.TryGetValue(sprite, out bool shown) && shown != sprite.enabled)
+			Console.WriteLine(sprite.gameObject.name + (sprite.enabled ? " shown" : " hidden"));
+		sprites[sprite] = sprite.enabled;
 	}
 	charScript player = Object.FindObjectsOfType(typeof(charScript)).Cast<charScript>().FirstOrDefault();
 	string seen = player == null ? "" : string.Format("player x {0:F2} y {1:F2} health {2}", player.transform.position.x, player.transform.position.y, GLvars.charHealth);

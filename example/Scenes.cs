@@ -21,7 +21,7 @@ public static class Scenes
 		Host.Scenes["letter"] = () => Add<letterScript>("letter");
 		Host.Scenes["charSelection"] = () => Add<charSelector>("charSelection");
 		Host.Scenes["locker"] = () => Add<lockerScript>("locker");
-		Host.Scenes["map"] = () => { Add<map>("map"); Add<cameraMapScript>("camera"); Add<charProgression>("stats"); };
+		Host.Scenes["map"] = () => { Add<map>("map"); Add<cameraMapScript>("camera"); };
 		Action[] briefings = { () => Add<isl1Script>("briefing"), () => Add<isl2Script>("briefing"), () => Add<isl3Script>("briefing"),
 			() => Add<isl4Script>("briefing"), () => Add<isl5Script>("briefing"), () => Add<isl6Script>("briefing"),
 			() => Add<isl7Script>("briefing"), () => Add<isl8Script>("briefing") };
@@ -37,8 +37,8 @@ public static class Scenes
 	}
 
 	/// <summary>
-	/// The player with gun, sword and hook, the bullet prefab, inventory, tutorial, camera, ground, the
-	/// island's coins and, after them, its end marker; level 1 also holds the training box.
+	/// The player with gun, sword and hook, the bullet prefab, inventory, tutorial, stats panel, camera,
+	/// ground, the island's coins and, after them, its end marker; level 1 also holds the training box.
 	/// </summary>
 	static void Island(int island)
 	{
@@ -55,6 +55,7 @@ public static class Scenes
 		Fill(player);
 		Add<inventoryScript>("inventory");
 		Add<instructionScript>("instructions");
+		Add<charProgression>("stats");
 		Add<cameraScript>("camera").player = player.gameObject;
 		int coins = islandGold[island - 1] / 10;
 		for (int coin = 1; coin <= coins; coin++)

@@ -47,15 +47,18 @@ public class PanelTests : GameTest
 	}
 
 	[Fact]
-	public void StatsPanelRaisesMaxHealthAndSpeed()
+	public void StatsPanelOnAnIslandRaisesMaxHealthAndSpeed()
 	{
-		charProgression stats = Scenes.Add<charProgression>("stats");
+		Island(1);
+		charProgression stats = Find<charProgression>();
 		Key("c");
+		Assert.Contains("Current total gold is: " + GLvars.totalGold, Host.Buttons);
 		Click(Host.Buttons.First(b => b.StartsWith("Current max health is: ")));
 		Assert.Equal(101, GLvars.maxCharHealth);
 		Assert.Equal(100, GLvars.charHealth);
 		Click(Host.Buttons.First(b => b.StartsWith("Current speed is: ")));
 		Assert.Equal(0.1f, GLvars.charSpeed, 3);
+		Assert.Equal("level1", Application.loadedLevelName);
 		Click("X");
 		Assert.False(stats.showBox);
 		Key("c");

@@ -25,7 +25,10 @@ namespace UnityEngine
 		public static bool GetKeyUp(string name) { return up.Contains(name); }
 	}
 
-	/// <summary>A button is true on the frame the host clicks it, named by its label or its texture's name.</summary>
+	/// <summary>
+	/// A button is true on the frame the host clicks it, named by its label or its texture's name. A
+	/// click lands on the first button drawn with that name in the frame.
+	/// </summary>
 	public static class GUI
 	{
 		public static GUISkin skin;
@@ -34,7 +37,10 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text)
 		{
 			Host.Buttons.Add(text);
-			return text == Host.clicked;
+			if (text != Host.clicked)
+				return false;
+			Host.clicked = null;
+			return true;
 		}
 
 		public static bool Button(Rect position, Texture image)
