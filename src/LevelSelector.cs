@@ -146,8 +146,7 @@ public class LevelSelector : MonoBehaviour {
 			GLvars.swordDamage = 15;
 			Application.LoadLevel("introLevel6");
 		}
-		// Unlike the on-screen text, the g and h keys check no win flags.
-		if (Input.GetKeyDown("g"))
+		if (Input.GetKeyDown("g") && GLvars.level2won == go && GLvars.level3won == go && GLvars.level4won == go)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;
@@ -164,7 +163,7 @@ public class LevelSelector : MonoBehaviour {
 			GLvars.hookHeight = 4;
 			Application.LoadLevel("introLevel7");
 		}
-		if (Input.GetKeyDown("h"))
+		if (Input.GetKeyDown("h") && GLvars.level5won == go && GLvars.level6won == go && GLvars.level7won == go)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;

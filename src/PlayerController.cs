@@ -149,6 +149,7 @@ public class PlayerController : MonoBehaviour
 		GLvars.charHealth = 100;
 		GLvars.gold = 0;
 		GLvars.land = false;
+		solidScript.grounds = 0;
 		// Adds a looping walk sound. Key down in Update plays it and key up stops it.
 		sounder = (AudioSource)gameObject.AddComponent("AudioSource");
 		sounder.clip = (AudioClip)Resources.Load("Sounds/walkingSound");
@@ -224,8 +225,8 @@ public class PlayerController : MonoBehaviour
 		if (GLvars.charHealth > 0 && GLvars.charHealth <= 100)
 		{
 			// Maps charHealth 5..100 to health sprites 0..19, e.g. 100/5-1 = 19 and 5/5-1 = 0.
-			// Values 1..4 give -1, and values outside 1..100 leave the previous index in place.
-			healthIndex = GLvars.charHealth / 5 - 1;
+			// Values 1..4 give 0 too, and values outside 1..100 leave the previous index in place.
+			healthIndex = Mathf.Max(GLvars.charHealth / 5 - 1, 0);
 		}
 		((SpriteRenderer)healthBar.GetComponent(typeof(SpriteRenderer))).sprite = health[healthIndex];
 		GLvars.playerX = transform.position.x;

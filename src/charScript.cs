@@ -98,6 +98,7 @@ public class charScript : MonoBehaviour
 		GLvars.charHealth = 100;
 		GLvars.gold = 0;
 		GLvars.land = false;
+		solidScript.grounds = 0;
 
 		sounder = gameObject.AddComponent("AudioSource") as AudioSource;
 		sounder.clip = Resources.Load("Sounds/walkingSound") as AudioClip;
@@ -167,10 +168,9 @@ public class charScript : MonoBehaviour
 			treasure.text = "Treasure: " + GLvars.gold.ToString() + "/" + GLvars.totalGold.ToString();
 		
 		// Maps health in 5..100 to health[0..19], so 100 gives 19 and 50 gives 9. At 0 or below,
-		// healthIndex keeps its last value. Health from 1 to 4 gives -1, which is out of range for
-		// the array.
+		// healthIndex keeps its last value. Health from 1 to 4 gives 0 too.
 		if (GLvars.charHealth > 0 && GLvars.charHealth <= 100)
-			healthIndex = GLvars.charHealth / 5 - 1;
+			healthIndex = Mathf.Max(GLvars.charHealth / 5 - 1, 0);
 		((SpriteRenderer) healthBar.GetComponent(typeof(SpriteRenderer))).sprite = health[healthIndex];
 		
 		GLvars.playerX = transform.position.x;

@@ -372,13 +372,14 @@ public class instructionScript : MonoBehaviour {
 				this.instructionText.text = "Fighting the Captain? \n That's a gutsy move.";
 			}
 			// While the offer is open, monsters are paused and the current weapon is saved in
-			// weapon, then unequipped. Nothing shown here restores the saved weapon.
+			// weapon once, then unequipped. Nothing shown here restores the saved weapon.
 			if (GLvars.ask == flag && !instructionScript.closed && !this.answered)
 			{
 				this.back.renderer.enabled = true;
 				this.davey.renderer.enabled = true;
 				GLvars.pauseMon = true;
-				this.weapon = GLvars.currWeapon;
+				if (GLvars.currWeapon != "unequipped")
+					this.weapon = GLvars.currWeapon;
 				GLvars.currWeapon = "unequipped";
 				this.instructionText.text = "Your will be stronger than \nI anticipated...I'll tell ye what. \nIf ya find the golden fleece on \none of the islands and bring it \nback ta me, I'll give ye my ship. \n(Press \'y\' to accept \nand \'n\' to deny)\n";
 			}

@@ -48,8 +48,8 @@ public virtual void Update() {
     if (Input.GetKeyDown("left") && count >= 2) count--;
     if (count == 1) words.text = "Now ye be warned, cyclopses be a rather \n grumpy, private sort a’ people with an \n unfortunate hankerin' for eatin' humans. \n (Press right arrow to continue reading)";
     if (count == 2) words.text = "Polyphemus ha' been rumored ta crush \n his victims under giant boulders he \n throws and then eat up their scattered \nremains! \n (Press right arrow to continue reading, left to go back)";
-    // Final page hides words and shows the second GUIText; going left from here does not re-enable
-    // words, so the earlier text stays hidden.
+    // Final page hides words and shows the second GUIText; going left shows words again.
+    if (count == 2) { words.enabled = true; cywords.enabled = false; }
     if (count == 3) {
         words.enabled = false;
         cywords.enabled = true;

@@ -48,7 +48,8 @@ public virtual void Update() {
     if (Input.GetKeyDown("left") && count >= 2) count--;
     if (count == 1) words.text = "Accordin’ to legend, here thar be a tribe that \n refuses ta eat anythin' but the lotus flowers that cover \n the island. But beware...\n(Press right arrow to continue reading)";
     if (count == 2) words.text = "Though each one gives off a delicious smellin' scent, \n the flowers be rumored ta cast a magical trance. \n So whatever ye do, avoid the temptation. \n(Press right arrow to continue reading, left to go back)";
-    // Final page swaps to lotWords; going back left leaves words disabled.
+    // Final page swaps to lotWords; going back left swaps them back.
+    if (count == 2) { words.enabled = true; lotWords.enabled = false; }
     if (count == 3) {
         words.enabled = false;
         lotWords.enabled = true;

@@ -47,7 +47,8 @@ public virtual void Update() {
     // Left only works from page 2 upward, so page 1 is the lowest page reachable by going back.
     if (Input.GetKeyDown("left") && count >= 2) count--;
     if (count == 1) words.text = "She’s a fearful sorceress… renowned around these \n parts for her mesmerizin' beauty and terrifyin' power. \n (Press right arrow key to continue reading)";
-    // Final page swaps to cirwords; going back left leaves words disabled.
+    // Final page swaps to cirwords; going back left swaps them back.
+    if (count == 1) { words.enabled = true; cirwords.enabled = false; }
     if (count == 2) {
         words.enabled = false;
         cirwords.enabled = true;

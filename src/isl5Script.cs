@@ -48,7 +48,8 @@ public virtual void Update() {
     if (Input.GetKeyDown("left") && count >= 2) count--;
     if (count == 1) words.text = "This be Ogygia, the isle o' mirage. Trust me, \n it will seem ta contain paradise, but \n don’t let that trick ye. It’s home ta the sea \n nymph Calypso. \n(Press right arrow to continue reading)";
     if (count == 2) words.text = "She’s beautiful that one, but lonely… \n if she's alerted ta yer presence she will \n attempt ta keep you on her island. So hurry \n back, eh, Matey? \n (Press right arrow to continue reading, left to go back)";
-    // Final page swaps to calwords; going back left leaves words disabled.
+    // Final page swaps to calwords; going back left swaps them back.
+    if (count == 2) { words.enabled = true; calwords.enabled = false; }
     if (count == 3) {
         words.enabled = false;
         calwords.enabled = true;

@@ -48,7 +48,8 @@ public virtual void Update() {
     if (Input.GetKeyDown("left") && count >= 2) count--;
     if (count == 1) words.text = "It may look pretty, but it’s notorious for the Sirens \n that populate tha waters in and around it. Sirens be a \n terrifying blend o’ woman and fish. \n(Press right arrow to continue reading)";
     if (count == 2) words.text = "They’re known ta prey on all seafarin' folks who dare \n ta get near the cove. They compel their prey with \n their strikin' voices. Beware and evade \n their besotted songs, or else Poseidon help ye… \n (Press right arrow to continue reading, left to go back)";
-    // Final page swaps to sirwords; going back left leaves words disabled.
+    // Final page swaps to sirwords; going back left swaps them back.
+    if (count == 2) { words.enabled = true; sirwords.enabled = false; }
     if (count == 3) {
         words.enabled = false;
         sirwords.enabled = true;

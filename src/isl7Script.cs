@@ -47,7 +47,8 @@ public virtual void Update() {
     // Left only works from page 2 upward, so page 1 is the lowest page reachable by going back.
     if (Input.GetKeyDown("left") && count >= 2) count--;
     if (count == 1) words.text = "Rumor speaks that Apollo is rarely on the island. So \n try not ta bother any o' the cattle and ye'll be fine. \n But if Apollo IS on tha island, he will likely \n not take kindly ta trespassers, savvy? \n (Press right arrow to continue reading)";
-    // Final page swaps to apwords; going back left leaves words disabled.
+    // Final page swaps to apwords; going back left swaps them back.
+    if (count == 1) { words.enabled = true; apwords.enabled = false; }
     if (count == 2) {
         words.enabled = false;
         apwords.enabled = true;

@@ -49,7 +49,8 @@ public virtual void Update() {
     // Left only works from page 2 upward, so page 1 is the lowest page reachable by going back.
     if (Input.GetKeyDown("left") && count >= 2) count--;
     if (count == 1) words.text = "Morgan…this be Captain O’Malley captain of the \nQueen’s Revenge. Captain, this here be Morgan, one \nof the Queen’s best scouts. I swear by me boots! \n(Press the right arrow to continue reading)";
-    // Final page swaps to capwords; going back left leaves words disabled.
+    // Final page swaps to capwords; going back left swaps them back.
+    if (count == 1) { words.enabled = true; capwords.enabled = false; }
     if (count == 2) {
         words.enabled = false;
         capwords.enabled = true;

@@ -63,9 +63,8 @@ public class monsterReal : MonoBehaviour {
 		if (this.health > 0)
 		{
 			// This maps health to a bar sprite, for example 20 → 3, 10 → 1 and 5 → 0. Health of 1
-			// to 4 gives -1 and makes the lookup below throw; at 0 or below the last index is
-			// kept.
-			this.healthIndex = this.health / 5 - 1;
+			// to 4 gives 0 too; at 0 or below the last index is kept.
+			this.healthIndex = Mathf.Max(this.health / 5 - 1, 0);
 		}
 		((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
 		// The monster notices the player within 5 units on x, faces the player and walks toward it

@@ -62,8 +62,8 @@ public class monsterReal1 : MonoBehaviour {
 		if (this.health > 0)
 		{
 			// The same health-to-sprite mapping as in monsterReal applies: 20 → 3, and health
-			// below 5 but above 0 gives index -1.
-			this.healthIndex = this.health / 5 - 1;
+			// below 5 but above 0 gives index 0.
+			this.healthIndex = Mathf.Max(this.health / 5 - 1, 0);
 		}
 		((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
 		if ((double)Mathf.Abs(GLvars.playerX - base.transform.position.x) <= 5)

@@ -89,7 +89,7 @@ public class monsterReal2 : MonoBehaviour {
 		}
 		
 		if (health>0)
-			healthIndex = health/5 - 1;
+			healthIndex = Mathf.Max(health/5 - 1, 0);
 		
 		healthBar.GetComponent<SpriteRenderer>().sprite = healthOp[healthIndex];
 		
@@ -108,6 +108,8 @@ public class monsterReal2 : MonoBehaviour {
 		else
 		{ 
 			
+			// Player out of sight between the barriers: walk back to the home x.
+			right = transform.position.x < position; left = transform.position.x > position;
 			// Player behind the first barrier: walk right until back at the home x.
 			if (GLvars.playerX <= barrier.transform.position.x) { //for z1-3
 				if (transform.position.x < position){   

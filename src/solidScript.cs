@@ -5,6 +5,11 @@ using UnityEngine;
 /// edges.
 /// </summary>
 public class solidScript : MonoBehaviour {
+	/// <summary>
+	/// The blocks the player stands on, so that leaving one for the next keeps land set.
+	/// </summary>
+	public static int grounds;
+
 	// Use this for initialization
 	public virtual void  Start () {
 	}
@@ -16,6 +21,7 @@ public class solidScript : MonoBehaviour {
 	public virtual void  OnCollisionEnter ( Collision col  )   {
 		if (col.gameObject.CompareTag("player"))
 		{
+			grounds++;
 			GLvars.land = true;
 			Debug.Log("Land is set");
 		}
@@ -24,7 +30,9 @@ public class solidScript : MonoBehaviour {
 	public virtual void  OnCollisionExit ( Collision col  )   {
 		if (col.gameObject.CompareTag("player"))
 		{
-			GLvars.land = false;
+			grounds--;
+			if (grounds == 0)
+				GLvars.land = false;
 			Debug.Log("Land is off");}
 	}
 	

@@ -54,14 +54,14 @@ public class testMonsterScript : MonoBehaviour {
 			Destroy(this.gameObject);
 		}
 		
-		// 50 gives index 9; at 5 the index is 0, and at 0 or less the old index is kept.
+		// 50 gives index 9; at 1 to 5 the index is 0, and at 0 or less the old index is kept.
 		if (health>0)
-			healthIndex = health/5 - 1;
+			healthIndex = Mathf.Max(health/5 - 1, 0);
 		
 		healthBar.GetComponent<SpriteRenderer>().sprite = healthOp[healthIndex];
 		
-		// The two tests exclude each other, so this always sets seen to true.
-		if (GLvars.playerX - transform.position.x < 5 && transform.position.x - GLvars.playerX > 5)
+		// Seen unless the player is more than 5 units away on either side.
+		if (GLvars.playerX - transform.position.x > 5 || transform.position.x - GLvars.playerX > 5)
 			GLvars.seen = false;
 		else
 			GLvars.seen = true;

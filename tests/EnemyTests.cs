@@ -30,6 +30,9 @@ public class EnemyTests : GameTest
 		monster.health = 10;
 		Frames();
 		Assert.Same(monster.healthOp[1], monster.healthBar.GetComponent<SpriteRenderer>().sprite);
+		monster.health = 3;
+		Frames();
+		Assert.Same(monster.healthOp[0], monster.healthBar.GetComponent<SpriteRenderer>().sprite);
 		monster.health = 0;
 		Frames();
 		Assert.Equal(1, Count("treasure(Clone)"));
@@ -80,9 +83,10 @@ public class EnemyTests : GameTest
 	{
 		GLvars.level5 = true;
 		monsterReal1 monster = Scenes.Add<monsterReal1>("monster3");
-		monster.health = 35;
+		monster.health = 3;
 		Frames();
-		Assert.Equal(35, monster.health);
+		Assert.Equal(3, monster.health);
+		Assert.Same(monster.healthOp[0], monster.healthBar.GetComponent<SpriteRenderer>().sprite);
 	}
 
 	[Fact]
@@ -109,10 +113,18 @@ public class EnemyTests : GameTest
 		Frames(10);
 		Assert.Equal(50, patrol.health);
 		Assert.Equal(0.2f, X(patrol), 3);
+		GLvars.playerX = -8;
+		Frames(20);
+		Assert.InRange(X(patrol), -0.021f, 0.001f);
+		GLvars.playerX = 3;
+		Frames(10);
 		GLvars.playerX = 12;
 		Frames(20);
 		Assert.InRange(X(patrol), -0.021f, 0.001f);
 		Assert.False(GLvars.seen);
+		patrol.health = 3;
+		Frames();
+		Assert.Same(patrol.healthOp[0], patrol.healthBar.GetComponent<SpriteRenderer>().sprite);
 		patrol.health = 0;
 		Frames();
 		Assert.Equal(true, GLvars.monsterDead);
@@ -177,8 +189,8 @@ public class EnemyTests : GameTest
 	[Theory]
 	[InlineData(-6f, false)]
 	[InlineData(-4f, true)]
-	[InlineData(9f, true)]
-	public void TrainingBoxIsSeenUnlessThePlayerIsFarToItsLeft(float playerX, bool seen)
+	[InlineData(9f, false)]
+	public void TrainingBoxIsSeenUnlessThePlayerIsFarAway(float playerX, bool seen)
 	{
 		GLvars.playerX = playerX;
 		Scenes.Add<testMonsterScript>("box");

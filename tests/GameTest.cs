@@ -18,6 +18,7 @@ public abstract class GameTest
 		Host.Reset();
 		// Statics a fresh run starts with that GLvars.Start leaves as they are.
 		GLvars.ask = GLvars.slow = charScript.attack = false;
+		solidScript.grounds = 0;
 	}
 
 	protected static void Frames(int count = 1)

@@ -82,10 +82,11 @@ public class MapTests : GameTest
 	[InlineData(typeof(LevelSelectWithMarker), 6, "abcdefg")]
 	[InlineData(typeof(LevelSelectWithMarker), 7, "abcdefgh")]
 	[InlineData(typeof(LevelSelectTextOnly), 0, "abcdefgh")]
-	[InlineData(typeof(LevelSelector), 0, "agh")]
-	[InlineData(typeof(LevelSelector), 1, "abcdgh")]
-	[InlineData(typeof(LevelSelector), 3, "abcdgh")]
-	[InlineData(typeof(LevelSelector), 4, "abcdefgh")]
+	[InlineData(typeof(LevelSelector), 0, "a")]
+	[InlineData(typeof(LevelSelector), 1, "abcd")]
+	[InlineData(typeof(LevelSelector), 3, "abcd")]
+	[InlineData(typeof(LevelSelector), 4, "abcdefg")]
+	[InlineData(typeof(LevelSelector), 7, "abcdefgh")]
 	public void EachMenuOpensOnlyItsUnlockedStages(Type menu, int won, string open)
 	{
 		Won(won);

@@ -190,6 +190,9 @@ public class PlayerTests : GameTest
 		GLvars.charHealth = 50;
 		Frames();
 		Assert.Same(player.health[9], player.healthBar.GetComponent<SpriteRenderer>().sprite);
+		GLvars.charHealth = 3;
+		Frames();
+		Assert.Same(player.health[0], player.healthBar.GetComponent<SpriteRenderer>().sprite);
 		GLvars.charHealth = 0;
 		Frames();
 		Assert.Equal("level3", Application.loadedLevelName);
@@ -258,6 +261,9 @@ public class PlayerTests : GameTest
 		Key("left", 10);
 		Assert.Equal(x - 0.5f, X(player), 3);
 		Assert.All(TwoJumps(player), rise => Assert.Equal(GLvars.jumpHeight, rise, 2));
+		GLvars.charHealth = 3;
+		Frames();
+		Assert.Same(player.health[0], player.healthBar.GetComponent<SpriteRenderer>().sprite);
 		GLvars.charHealth = 0;
 		Frames();
 		Assert.Equal("level2", Application.loadedLevelName);

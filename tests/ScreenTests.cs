@@ -132,6 +132,10 @@ public class ScreenTests : GameTest
 		Assert.True(ending.lancaster.renderer.enabled);
 		Assert.StartsWith("Ha! Always knew ye", ending.calwords.text);
 		Assert.Empty(Host.Buttons);
+		Key("left");
+		Assert.True(ending.words.enabled && ending.cap.renderer.enabled);
+		Assert.False(ending.lancaster.renderer.enabled || ending.calwords.enabled);
+		Key("right");
 		Key("right");
 		Assert.False(ending.lancaster.renderer.enabled);
 		Assert.True(ending.davey.renderer.enabled);

@@ -62,9 +62,14 @@ public class WorldTests : GameTest
 	public void GroundSetsLandWhileThePlayerTouchesIt()
 	{
 		solidScript ground = Scenes.Add<solidScript>("ground");
-		Touch(ground, Player());
+		solidScript next = Scenes.Add<solidScript>("ground", 1);
+		GameObject player = Player();
+		Touch(ground, player);
 		Assert.True(GLvars.land);
-		Touch(ground, Player(), "OnCollisionExit");
+		Touch(next, player);
+		Touch(ground, player, "OnCollisionExit");
+		Assert.True(GLvars.land);
+		Touch(next, player, "OnCollisionExit");
 		Assert.False(GLvars.land);
 	}
 

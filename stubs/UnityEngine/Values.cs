@@ -59,5 +59,10 @@ namespace UnityEngine
 		{
 			return Math.Abs(f);
 		}
+
+		public static int Max(int a, int b)
+		{
+			return Math.Max(a, b);
+		}
 	}
 }
