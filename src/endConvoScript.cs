@@ -55,6 +55,8 @@ public virtual void Update() {
     if (Input.GetKeyDown("left") && count >= 1) count--;
     // Page 0 text depends on whether the fleece was handed over; both checks run every frame while
     // count is 0.
+    if (RuntimeServices.EqualityOperator(GLvars.fleeceGiven, true) && count == 0) words.text = "This…this be the golden fleece…well swab me decks \nand call me a ship, it really does exist! Ahaha, \nthis be one of the happiest days o’ my life! Here, \ntake my Captain's hat. The Queen’s Revenge, she’s \nyours now! With this fleece I can buy ten Queen’s \nrevenge. Hades, I could even settle down in Florin \nlike I always wanted! \n(Press right arrow to continue reading)";
+    if (RuntimeServices.EqualityOperator(GLvars.fleeceGiven, false) && count == 0) words.text = "Ow! Ah, ta be honest I was starting ta lose hope \nthat I’d ever meet a pirate who could defeat me…. \nArrr, Good on ya Mate! Or should I say Captain? \n(Press right arrow to continue reading)";
     // Back on page 0 the captain speaks again.
     if (count == 0) {
         words.enabled = true;
@@ -64,8 +66,6 @@ public virtual void Update() {
         back.renderer.enabled = false;
         calwords.enabled = false;
     }
-    if (RuntimeServices.EqualityOperator(GLvars.fleeceGiven, true) && count == 0) words.text = "This…this be the golden fleece…well swab me decks \nand call me a ship, it really does exist! Ahaha, \nthis be one of the happiest days o’ my life! Here, \ntake my Captain's hat. The Queen’s Revenge, she’s \nyours now! With this fleece I can buy ten Queen’s \nrevenge. Hades, I could even settle down in Florin \nlike I always wanted! \n(Press right arrow to continue reading)";
-    if (RuntimeServices.EqualityOperator(GLvars.fleeceGiven, false) && count == 0) words.text = "Ow! Ah, ta be honest I was starting ta lose hope \nthat I’d ever meet a pirate who could defeat me…. \nArrr, Good on ya Mate! Or should I say Captain? \n(Press right arrow to continue reading)";
     // Hides the captain's text and sprites and shows Lancaster's, so this page swaps speakers.
     if (count == 1) {
         words.enabled = false;

@@ -61,7 +61,7 @@ public class testMonsterScript : MonoBehaviour {
 		healthBar.GetComponent<SpriteRenderer>().sprite = healthOp[healthIndex];
 		
 		// Seen unless the player is more than 5 units away on either side.
-		if (GLvars.playerX - transform.position.x > 5 || transform.position.x - GLvars.playerX > 5)
+		if (Mathf.Abs(GLvars.playerX - transform.position.x) > 5)
 			GLvars.seen = false;
 		else
 			GLvars.seen = true;
