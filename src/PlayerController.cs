@@ -82,50 +82,49 @@ public class PlayerController : MonoBehaviour
 	{
 		// Checks the level flags in order from 1 to 8, and the first one set names the scene that
 		// a death reloads. If none are set, level stays null.
-		bool d = true;
-		if (GLvars.level1 == d)
+		if (GLvars.level1 == true)
 		{
 			level = "level1";
 		}
 		else
 		{
-			if (GLvars.level2 == d)
+			if (GLvars.level2 == true)
 			{
 				level = "level2";
 			}
 			else
 			{
-				if (GLvars.level3 == d)
+				if (GLvars.level3 == true)
 				{
 					level = "level3";
 				}
 				else
 				{
-					if (GLvars.level4 == d)
+					if (GLvars.level4 == true)
 					{
 						level = "level4";
 					}
 					else
 					{
-						if (GLvars.level5 == d)
+						if (GLvars.level5 == true)
 						{
 							level = "level5";
 						}
 						else
 						{
-							if (GLvars.level6 == d)
+							if (GLvars.level6 == true)
 							{
 								level = "level6";
 							}
 							else
 							{
-								if (GLvars.level7 == d)
+								if (GLvars.level7 == true)
 								{
 									level = "level7";
 								}
 								else
 								{
-									if (GLvars.level8 == d)
+									if (GLvars.level8 == true)
 									{
 										level = "level8";
 										// Remembers that level 8 was reached, which sets the rank
@@ -139,7 +138,7 @@ public class PlayerController : MonoBehaviour
 				}
 			}
 		}
-		if (GLvars.level8Started == d)
+		if (GLvars.level8Started == true)
 		{
 			rank.text = "Rank: Mutineer";
 		}
@@ -194,8 +193,7 @@ public class PlayerController : MonoBehaviour
 
 	public void Update()
 	{
-		bool @is = true;
-		if (GLvars.fleeceGot == @is)
+		if (GLvars.fleeceGot == true)
 		{
 			fleeceShow.enabled = true;
 		}
@@ -218,7 +216,7 @@ public class PlayerController : MonoBehaviour
 		{
 			bulletShow.renderer.enabled = false;
 		}
-		if (GLvars.level8 != @is)
+		if (GLvars.level8 != true)
 		{
 			treasure.text = "Treasure: " + GLvars.gold + "/" + GLvars.totalGold;
 		}
@@ -231,7 +229,7 @@ public class PlayerController : MonoBehaviour
 		((SpriteRenderer)healthBar.GetComponent(typeof(SpriteRenderer))).sprite = health[healthIndex];
 		GLvars.playerX = transform.position.x;
 		GLvars.playerY = transform.position.y;
-		if (GLvars.characterGender == "female" && facingRight == @is && GLvars.currWeapon == "unequipped")
+		if (GLvars.characterGender == "female" && facingRight == true && GLvars.currWeapon == "unequipped")
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = girlRight[spriteIndex];
 		}
@@ -239,7 +237,7 @@ public class PlayerController : MonoBehaviour
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = girlLeft[spriteIndex];
 		}
-		if (GLvars.characterGender == "male" && facingRight == @is && GLvars.currWeapon == "unequipped")
+		if (GLvars.characterGender == "male" && facingRight == true && GLvars.currWeapon == "unequipped")
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = boyRight[spriteIndex];
 		}
@@ -247,7 +245,7 @@ public class PlayerController : MonoBehaviour
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = boyLeft[spriteIndex];
 		}
-		if (GLvars.characterGender == "female" && facingRight == @is && GLvars.currWeapon != "unequipped")
+		if (GLvars.characterGender == "female" && facingRight == true && GLvars.currWeapon != "unequipped")
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = girlRightHold[spriteIndex];
 		}
@@ -255,7 +253,7 @@ public class PlayerController : MonoBehaviour
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = girlLeftHold[spriteIndex];
 		}
-		if (GLvars.characterGender == "male" && facingRight == @is && GLvars.currWeapon != "unequipped")
+		if (GLvars.characterGender == "male" && facingRight == true && GLvars.currWeapon != "unequipped")
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = boyRightHold[spriteIndex];
 		}
@@ -269,7 +267,7 @@ public class PlayerController : MonoBehaviour
 			GLvars.wonLevel = false;
 			GLvars.resetIns = true;
 			GLvars.currWeapon = "unequipped";
-			if (GLvars.level8 == @is)
+			if (GLvars.level8 == true)
 			{
 				Application.LoadLevel("map");
 			}
@@ -282,7 +280,7 @@ public class PlayerController : MonoBehaviour
 		// 0.02. Only the equipped item's renderer and collider stay enabled.
 		if (GLvars.currWeapon == "sword")
 		{
-			if (GLvars.slow == @is)
+			if (GLvars.slow == true)
 			{
 				GLvars.charSpeed = 0.02f;
 			}
@@ -298,7 +296,7 @@ public class PlayerController : MonoBehaviour
 		}
 		if (GLvars.currWeapon == "gun")
 		{
-			if (GLvars.slow == @is)
+			if (GLvars.slow == true)
 			{
 				GLvars.charSpeed = 0.02f;
 			}
@@ -314,7 +312,7 @@ public class PlayerController : MonoBehaviour
 		}
 		if (GLvars.currWeapon == "hook")
 		{
-			if (GLvars.slow == @is)
+			if (GLvars.slow == true)
 			{
 				GLvars.charSpeed = 0.02f;
 			}
@@ -330,7 +328,7 @@ public class PlayerController : MonoBehaviour
 		}
 		if (GLvars.currWeapon == "unequipped")
 		{
-			if (GLvars.slow == @is)
+			if (GLvars.slow == true)
 			{
 				GLvars.charSpeed = 0.02f;
 			}
@@ -362,17 +360,16 @@ public class PlayerController : MonoBehaviour
 				attack = false;
 			}
 		}
-		if (attack == @is && GLvars.currWeapon == "hook" && GLvars.hookLanded != @is)
+		if (attack == true && GLvars.currWeapon == "hook" && GLvars.hookLanded != true)
 		{
-			if (!(hook.transform.localPosition.y > hookPos + GLvars.hookHeight))
+			if (hook.transform.localPosition.y <= hookPos + GLvars.hookHeight)
 			{
-				float num = hook.transform.localPosition.y + GLvars.hookSpeed;
-				Vector3 vector = hook.transform.localPosition;
-				vector.y = num;
-				hook.transform.localPosition = vector;
+				Vector3 hookPosition = hook.transform.localPosition;
+				hookPosition.y = hook.transform.localPosition.y + GLvars.hookSpeed;
+				hook.transform.localPosition = hookPosition;
 			}
 		}
-		if (attack == @is && GLvars.currWeapon == "hook" && GLvars.hookLanded == @is)
+		if (attack == true && GLvars.currWeapon == "hook" && GLvars.hookLanded == true)
 		{
 			// Sets the jump apex to just above the landed hook, so the jump branch below carries
 			// the player up to it. jumpHeight is put back to 2 when the player lands.
@@ -383,19 +380,18 @@ public class PlayerController : MonoBehaviour
 		}
 		else
 		{
-			if (attack == @is && GLvars.currWeapon == "hook" && GLvars.hookLanded != @is)
+			if (attack == true && GLvars.currWeapon == "hook" && GLvars.hookLanded != true)
 			{
-				if (!(hook.transform.localPosition.y < hookPos + GLvars.hookHeight))
+				if (hook.transform.localPosition.y >= hookPos + GLvars.hookHeight)
 				{
 					attack = false;
-					float num3 = hookPos;
-					Vector3 vector3 = hook.transform.localPosition;
-					vector3.y = num3;
-					hook.transform.localPosition = vector3;
+					Vector3 hookPosition = hook.transform.localPosition;
+					hookPosition.y = hookPos;
+					hook.transform.localPosition = hookPosition;
 				}
 			}
 		}
-		if (attack == @is && GLvars.currWeapon == "gun" && bulletCount < GLvars.bulletCount)
+		if (attack == true && GLvars.currWeapon == "gun" && bulletCount < GLvars.bulletCount)
 		{
 			AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/gunSound"), transform.position, GLvars.gunVol);
 			// Shots are capped at 8 here as well as by GLvars.bulletCount, so bulletOp needs at
@@ -414,7 +410,7 @@ public class PlayerController : MonoBehaviour
 			{
 				bulletShow.renderer.enabled = false;
 			}
-			if (facingRight == @is)
+			if (facingRight == true)
 			{
 				bulletScript.right = true;
 				// The bullet spawns 0.4 units in front of the gun, on the side the player faces.
@@ -428,10 +424,10 @@ public class PlayerController : MonoBehaviour
 			}
 			attack = false;
 		}
-		if (attack == @is && GLvars.currWeapon == "sword")
+		if (attack == true && GLvars.currWeapon == "sword")
 		{
 			maxCount = GLvars.swordCount;
-			if (facingRight == @is)
+			if (facingRight == true)
 			{
 				dirMul = 1;
 			}
@@ -442,11 +438,11 @@ public class PlayerController : MonoBehaviour
 			// The sword thrusts forward one jab per frame until count reaches swordCount, then jab
 			// flips negative and the sword returns, decrementing count. The attack ends when count
 			// is back to 0 on the return stroke.
-			if (!(count < maxCount) && !(jab <= 0))
+			if (count >= maxCount && jab > 0)
 			{
 				jab = -GLvars.swordSpeed;
 			}
-			if (count == 0 && !(jab >= 0))
+			if (count == 0 && jab < 0)
 			{
 				attack = false;
 				jab = GLvars.swordSpeed;
@@ -455,16 +451,15 @@ public class PlayerController : MonoBehaviour
 			{
 				// dirMul mirrors the thrust, so a positive jab moves the sword away from the
 				// player on either side.
-				float num5 = sword.transform.position.x + (float)dirMul * jab;
-				Vector3 vector5 = sword.transform.position;
-				vector5.x = num5;
-				sword.transform.position = vector5;
-				if (!(jab <= 0))
+				Vector3 swordPosition = sword.transform.position;
+				swordPosition.x = sword.transform.position.x + dirMul * jab;
+				sword.transform.position = swordPosition;
+				if (jab > 0)
 				{
 					count += 1f;
 				}
 
-				if (!(jab >= 0))
+				if (jab < 0)
 				{
 					count -= 1f;
 				}
@@ -482,7 +477,7 @@ public class PlayerController : MonoBehaviour
 		}
 		if (Input.GetKey("left"))
 		{
-			if (GLvars.confused == @is)
+			if (GLvars.confused == true)
 			{
 				facingRight = true;
 			}
@@ -496,7 +491,7 @@ public class PlayerController : MonoBehaviour
 		}
 		if (Input.GetKey("right"))
 		{
-			if (GLvars.confused == @is)
+			if (GLvars.confused == true)
 			{
 				facingRight = false;
 			}
@@ -512,70 +507,57 @@ public class PlayerController : MonoBehaviour
 		{
 			// Facing left puts each held item on the negative x side of the player. Facing right
 			// below mirrors them to positive x.
-			float num7 = -Mathf.Abs(gun.transform.localPosition.x);
-			Vector3 vector7 = gun.transform.localPosition;
-			vector7.x = num7;
-			gun.transform.localPosition = vector7;
-			int num9 = 0;
-			Quaternion quaternion4 = gun.transform.rotation;
+			Vector3 gunPosition = gun.transform.localPosition;
+			gunPosition.x = -Mathf.Abs(gun.transform.localPosition.x);
+			gun.transform.localPosition = gunPosition;
+			Quaternion gunRotation = gun.transform.rotation;
 			// This writes a raw quaternion component rather than an Euler angle, so 0 and 180 here
 			// are not degrees.
-			quaternion4.y = num9;
-			gun.transform.rotation = quaternion4;
-			float num11 = -Mathf.Abs(hook.transform.localPosition.x);
-			Vector3 vector9 = hook.transform.localPosition;
-			vector9.x = num11;
-			hook.transform.localPosition = vector9;
-			int num13 = 0;
-			Quaternion quaternion6 = hook.transform.rotation;
-			quaternion6.y = num13;
-			hook.transform.rotation = quaternion6;
-			float num15 = -Mathf.Abs(sword.transform.localPosition.x);
-			Vector3 vector11 = sword.transform.localPosition;
-			vector11.x = num15;
-			sword.transform.localPosition = vector11;
-			int num17 = 0;
-			Quaternion quaternion8 = sword.transform.rotation;
-			quaternion8.y = num17;
-			sword.transform.rotation = quaternion8;
+			gunRotation.y = 0;
+			gun.transform.rotation = gunRotation;
+			Vector3 hookPosition = hook.transform.localPosition;
+			hookPosition.x = -Mathf.Abs(hook.transform.localPosition.x);
+			hook.transform.localPosition = hookPosition;
+			Quaternion hookRotation = hook.transform.rotation;
+			hookRotation.y = 0;
+			hook.transform.rotation = hookRotation;
+			Vector3 swordPosition = sword.transform.localPosition;
+			swordPosition.x = -Mathf.Abs(sword.transform.localPosition.x);
+			sword.transform.localPosition = swordPosition;
+			Quaternion swordRotation = sword.transform.rotation;
+			swordRotation.y = 0;
+			sword.transform.rotation = swordRotation;
 		}
-		if (facingRight == @is)
+		if (facingRight == true)
 		{
-			float num19 = Mathf.Abs(gun.transform.localPosition.x);
-			Vector3 vector13 = gun.transform.localPosition;
-			vector13.x = num19;
-			gun.transform.localPosition = vector13;
-			int num21 = 180;
-			Quaternion quaternion10 = gun.transform.rotation;
-			quaternion10.y = num21;
-			gun.transform.rotation = quaternion10;
-			float num23 = Mathf.Abs(hook.transform.localPosition.x);
-			Vector3 vector15 = hook.transform.localPosition;
-			vector15.x = num23;
-			hook.transform.localPosition = vector15;
-			int num25 = 180;
-			Quaternion quaternion12 = hook.transform.rotation;
-			quaternion12.y = num25;
-			hook.transform.rotation = quaternion12;
-			float num27 = Mathf.Abs(sword.transform.localPosition.x);
-			Vector3 vector17 = sword.transform.localPosition;
-			vector17.x = num27;
-			sword.transform.localPosition = vector17;
-			int num29 = 180;
-			Quaternion quaternion14 = sword.transform.rotation;
-			quaternion14.y = num29;
-			sword.transform.rotation = quaternion14;
+			Vector3 gunPosition = gun.transform.localPosition;
+			gunPosition.x = Mathf.Abs(gun.transform.localPosition.x);
+			gun.transform.localPosition = gunPosition;
+			Quaternion gunRotation = gun.transform.rotation;
+			gunRotation.y = 180;
+			gun.transform.rotation = gunRotation;
+			Vector3 hookPosition = hook.transform.localPosition;
+			hookPosition.x = Mathf.Abs(hook.transform.localPosition.x);
+			hook.transform.localPosition = hookPosition;
+			Quaternion hookRotation = hook.transform.rotation;
+			hookRotation.y = 180;
+			hook.transform.rotation = hookRotation;
+			Vector3 swordPosition = sword.transform.localPosition;
+			swordPosition.x = Mathf.Abs(sword.transform.localPosition.x);
+			sword.transform.localPosition = swordPosition;
+			Quaternion swordRotation = sword.transform.rotation;
+			swordRotation.y = 180;
+			sword.transform.rotation = swordRotation;
 		}
-		if (GLvars.confused == @is)
+		if (GLvars.confused == true)
 		{
 			// While confused, the left key moves right and the right key moves left, and each
 			// checks the opposite blocking flag for the direction actually travelled.
-			if (Input.GetKey("left") && right == @is && !attack && !GLvars.hookLanded)
+			if (Input.GetKey("left") && right == true && !attack && !GLvars.hookLanded)
 			{
-				float num31 = transform.position.x + GLvars.charSpeed;
-				Vector3 vector19 = transform.position;
-				vector19.x = num31;
-				transform.position = vector19;
+				Vector3 position = transform.position;
+				position.x = transform.position.x + GLvars.charSpeed;
+				transform.position = position;
 				// The walk frame advances every 8th frame and cycles through the four frames 0..3.
 				if (Time.frameCount % 8 == 0)
 				{
@@ -583,12 +565,11 @@ public class PlayerController : MonoBehaviour
 					spriteIndex %= 4;
 				}
 			}
-			if (Input.GetKey("right") && left == @is && !attack && !GLvars.hookLanded)
+			if (Input.GetKey("right") && left == true && !attack && !GLvars.hookLanded)
 			{
-				float num33 = transform.position.x - GLvars.charSpeed;
-				Vector3 vector21 = transform.position;
-				vector21.x = num33;
-				transform.position = vector21;
+				Vector3 position = transform.position;
+				position.x = transform.position.x - GLvars.charSpeed;
+				transform.position = position;
 				if (Time.frameCount % 8 == 0)
 				{
 					spriteIndex++;
@@ -600,24 +581,22 @@ public class PlayerController : MonoBehaviour
 		{
 			if (!GLvars.confused)
 			{
-				if (Input.GetKey("left") && left == @is && !attack && !GLvars.hookLanded)
+				if (Input.GetKey("left") && left == true && !attack && !GLvars.hookLanded)
 				{
-					float num35 = transform.position.x - GLvars.charSpeed;
-					Vector3 vector23 = transform.position;
-					vector23.x = num35;
-					transform.position = vector23;
+					Vector3 position = transform.position;
+					position.x = transform.position.x - GLvars.charSpeed;
+					transform.position = position;
 					if (Time.frameCount % 8 == 0)
 					{
 						spriteIndex++;
 						spriteIndex %= 4;
 					}
 				}
-				if (Input.GetKey("right") && right == @is && !attack && !GLvars.hookLanded)
+				if (Input.GetKey("right") && right == true && !attack && !GLvars.hookLanded)
 				{
-					float num37 = transform.position.x + GLvars.charSpeed;
-					Vector3 vector25 = transform.position;
-					vector25.x = num37;
-					transform.position = vector25;
+					Vector3 position = transform.position;
+					position.x = transform.position.x + GLvars.charSpeed;
+					transform.position = position;
 					if (Time.frameCount % 8 == 0)
 					{
 						spriteIndex++;
@@ -637,27 +616,26 @@ public class PlayerController : MonoBehaviour
 			AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/jumpingSound"), transform.position, GLvars.jumpVol);
 			jump = true;
 		}
-		if (jump == @is)
+		if (jump == true)
 		{
 			yMax = GLvars.jumpHeight;
 			// yVel only flips to falling once totalY reaches jumpHeight, and only while it still
 			// equals the rising speed, so it flips once per jump.
-			if (!(totalY < yMax) && yVel == GLvars.jumpSpeed)
+			if (totalY >= yMax && yVel == GLvars.jumpSpeed)
 			{
 				yVel = -GLvars.jumpSpeed;
 			}
 			// Landing ends the jump only on the way down, so touching ground while rising does not
 			// cut a jump short.
-			if (GLvars.land == @is && yVel == -GLvars.jumpSpeed)
+			if (GLvars.land == true && yVel == -GLvars.jumpSpeed)
 			{
 				jump = false;
-				if (GLvars.hookLanded == @is)
+				if (GLvars.hookLanded == true)
 				{
 					GLvars.hookLanded = false;
-					float num39 = hookPos;
-					Vector3 vector27 = hook.transform.localPosition;
-					vector27.y = num39;
-					hook.transform.localPosition = vector27;
+					Vector3 hookPosition = hook.transform.localPosition;
+					hookPosition.y = hookPos;
+					hook.transform.localPosition = hookPosition;
 					GLvars.jumpHeight = 2f;
 				}
 				yVel = GLvars.jumpSpeed;
@@ -666,19 +644,17 @@ public class PlayerController : MonoBehaviour
 			else
 			{
 				Debug.Log("why not going up?");
-				float num41 = transform.position.y + yVel;
-				Vector3 vector29 = transform.position;
-				vector29.y = num41;
-				transform.position = vector29;
-				if (GLvars.hookLanded == @is)
+				Vector3 position = transform.position;
+				position.y = transform.position.y + yVel;
+				transform.position = position;
+				if (GLvars.hookLanded == true)
 				{
 					// While pulled up by a landed hook, the hook's local y moves opposite to the
 					// player's rise so it stays near its world position. 0.335 is the ratio used
 					// for that.
-					float num43 = hook.transform.localPosition.y - yVel * 0.335f;
-					Vector3 vector31 = hook.transform.localPosition;
-					vector31.y = num43;
-					hook.transform.localPosition = vector31;
+					Vector3 hookPosition = hook.transform.localPosition;
+					hookPosition.y = hook.transform.localPosition.y - yVel * 0.335f;
+					hook.transform.localPosition = hookPosition;
 				}
 				// totalY also counts falling steps, so it drops again on the way down. It is reset to
 				// 0 on landing.
@@ -691,12 +667,11 @@ public class PlayerController : MonoBehaviour
 		{
 			Debug.Log("SHIT HAPPENS");
 			yVel = -GLvars.jumpSpeed;
-			float num45 = transform.position.y + yVel;
-			Vector3 vector33 = transform.position;
-			vector33.y = num45;
-			transform.position = vector33;
+			Vector3 position = transform.position;
+			position.y = transform.position.y + yVel;
+			transform.position = position;
 		}
-		if (GLvars.land == @is)
+		if (GLvars.land == true)
 		{
 			// Re-arms yVel for the next jump whenever the player is grounded.
 			yVel = GLvars.jumpSpeed;
