@@ -52,7 +52,6 @@ public class monsterReal : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		// The animation steps every 8 frames through four sprites, so monsLeft and monsRight need
 		// at least four entries each.
 		if (Time.frameCount % 8 == 0)
@@ -69,11 +68,11 @@ public class monsterReal : MonoBehaviour {
 		((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
 		// The monster notices the player within 5 units on x, faces the player and walks toward it
 		// at 0.02 units per frame, so its speed depends on frame rate.
-		if ((double)Mathf.Abs(GLvars.playerX - base.transform.position.x) <= 5)
+		if (Mathf.Abs(GLvars.playerX - base.transform.position.x) <= 5)
 		{
 			this.monSeen = true;
 			GLvars.seen = true;
-			if ((double)(GLvars.playerX - base.transform.position.x) >= 0)
+			if (GLvars.playerX - base.transform.position.x >= 0)
 			{ 
 				monsterReal.right = true;
 				monsterReal.left = false;
@@ -91,13 +90,13 @@ public class monsterReal : MonoBehaviour {
 			monsterReal.left = false;
 			monsterReal.right = false;
 		}
-		if (monsterReal.right == flag)
+		if (monsterReal.right == true)
 		{ 
 			((SpriteRenderer)base.GetComponent(typeof(SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
 		}
 		else
 		{
-			if (monsterReal.left == flag)
+			if (monsterReal.left == true)
 			{ 
 				((SpriteRenderer)base.GetComponent(typeof(SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
 			}
@@ -106,11 +105,11 @@ public class monsterReal : MonoBehaviour {
 		// the end of the frame, so the rest of this Update still runs.
 		if (this.health <= 0)
 		{
-			Object.Instantiate(this.treasure, new Vector3(base.transform.position.x, base.transform.position.y, (float)- 0.4), Quaternion.identity);
+			Object.Instantiate(this.treasure, new Vector3(base.transform.position.x, base.transform.position.y, -0.4f), Quaternion.identity);
 			GLvars.deadMonster = true;
 			Object.Destroy(base.gameObject);
 		}
-		if ((bool)this.monSeen == flag)
+		if (this.monSeen == true)
 		{
 			this.attack = true;
 		}
@@ -118,26 +117,26 @@ public class monsterReal : MonoBehaviour {
 		{
 			this.attack = false;
 		}
-		if ((bool)this.attack == flag)
+		if (this.attack == true)
 		{ 
-			if (monsterReal.right == flag)
+			if (monsterReal.right == true)
 			{ 
 				Vector3 vector = base.transform.position;
 				vector.x = base.transform.position.x + 0.02f;
 				base.transform.position = vector;
 			}
-			else if (monsterReal.left == flag)
+			else if (monsterReal.left == true)
 			{ 
-				Vector3 vector3 = base.transform.position;
-				vector3.x = base.transform.position.x - 0.02f;
-				base.transform.position = vector3;
+				Vector3 vector = base.transform.position;
+				vector.x = base.transform.position.x - 0.02f;
+				base.transform.position = vector;
 			}
 		}
 	}
 	
 	public virtual void OnCollisionEnter(Collision col)
 	{
-		if ((bool)col.gameObject.CompareTag("player"))
+		if (col.gameObject.CompareTag("player"))
 		{
 			if (GLvars.characterGender == "female")
 			{
@@ -145,7 +144,7 @@ public class monsterReal : MonoBehaviour {
 			}
 			else
 			{
-				if ((bool)(GLvars.characterGender == "male"))
+				if (GLvars.characterGender == "male")
 				{
 					AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/maleOuch"), base.transform.position, GLvars.ouchVol);
 				}
@@ -153,17 +152,17 @@ public class monsterReal : MonoBehaviour {
 			GLvars.charHealth -= 10;
 			// The player is pushed away by GLvars.react on x. The two checks cover every case, so
 			// exactly one push happens per hit.
-			if ((double)col.transform.position.x < base.transform.position.x)
+			if (col.transform.position.x < base.transform.position.x)
 			{ 
 				Vector3 vector = col.transform.position;
-				vector.x = col.transform.position.x - (float)GLvars.react;
+				vector.x = col.transform.position.x - GLvars.react;
 				col.transform.position = vector;
 			}
-			if ((double)col.transform.position.x >= base.transform.position.x)
+			if (col.transform.position.x >= base.transform.position.x)
 			{
-				Vector3 vector3 = col.transform.position;
-				vector3.x = col.transform.position.x + (float)GLvars.react;
-				col.transform.position = vector3;
+				Vector3 vector = col.transform.position;
+				vector.x = col.transform.position.x + GLvars.react;
+				col.transform.position = vector;
 			}
 		}
 	}

@@ -31,7 +31,6 @@ public class monsterReal1 : MonoBehaviour {
 	/// </summary>
 	public virtual void Start()
 	{
-		bool flag = true;
 		this.asked = false;
 		this.position = (int)base.transform.position.x;
 		this.spriteIndex = 0;
@@ -39,7 +38,7 @@ public class monsterReal1 : MonoBehaviour {
 		monsterReal1.left = false;
 		monsterReal1.right = false;
 		this.hit = false;
-		if ((GLvars.level2 == flag || GLvars.level3 == flag) || GLvars.level4 == flag)
+		if (GLvars.level2 == true || GLvars.level3 == true || GLvars.level4 == true)
 		{
 			this.health = 20;
 		}
@@ -52,7 +51,6 @@ public class monsterReal1 : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Animation runs slower here, one step every 12 frames.
 		if (Time.frameCount % 12 == 0)
 		{ 
@@ -66,19 +64,19 @@ public class monsterReal1 : MonoBehaviour {
 			this.healthIndex = Mathf.Max(this.health / 5 - 1, 0);
 		}
 		((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
-		if ((double)Mathf.Abs(GLvars.playerX - base.transform.position.x) <= 5)
+		if (Mathf.Abs(GLvars.playerX - base.transform.position.x) <= 5)
 		{
 			GLvars.seen = true;
 			// Within 1 unit both facing flags clear, so the sprite stops updating and keeps its
 			// last frame.
-			if ((double)Mathf.Abs(GLvars.playerX - base.transform.position.x) < 1)
+			if (Mathf.Abs(GLvars.playerX - base.transform.position.x) < 1)
 			{ 
 				monsterReal1.right = false;
 				monsterReal1.left = false;
 			}
 			else
 			{
-				if ((double)(GLvars.playerX - base.transform.position.x) > 0)
+				if (GLvars.playerX - base.transform.position.x > 0)
 				{ 
 					monsterReal1.right = true;
 					monsterReal1.left = false;
@@ -96,25 +94,25 @@ public class monsterReal1 : MonoBehaviour {
 			// other script that writes seen also starts or stops this monster's shooting.
 			GLvars.seen = false;
 		}
-		if (monsterReal1.right == flag)
+		if (monsterReal1.right == true)
 		{ 
 			((SpriteRenderer)base.GetComponent(typeof(SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
 		}
 		else
 		{
-			if (monsterReal1.left == flag)
+			if (monsterReal1.left == true)
 			{ 
 				((SpriteRenderer)base.GetComponent(typeof(SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
 			}
 		}
 		if (this.health <= 0)
 		{
-			Object.Instantiate(this.treasure, new Vector3(base.transform.position.x, base.transform.position.y, (float)- 0.4), Quaternion.identity);
+			Object.Instantiate(this.treasure, new Vector3(base.transform.position.x, base.transform.position.y, -0.4f), Quaternion.identity);
 			GLvars.deadMonster = true;
 			GLvars.seen = false;
 			Object.Destroy(base.gameObject);
 		}
-		if (GLvars.seen == flag)
+		if (GLvars.seen == true)
 		{
 			this.attack = true;
 		}
@@ -122,15 +120,15 @@ public class monsterReal1 : MonoBehaviour {
 		{
 			this.attack = false;
 		}
-		if ((bool)this.attack == flag)
+		if (this.attack == true)
 		{
 			this.currTime = Time.time;
 			// A shot is fired at most every 5 seconds. initTime is set in Start, so the first shot
 			// can come as soon as the player is in range, if 5 seconds have passed since spawn.
-			if ((double)(this.currTime - this.initTime) >= 5)
+			if (this.currTime - this.initTime >= 5)
 			{
 				this.initTime = Time.time;
-				if ((double)GLvars.playerX > base.transform.position.x)
+				if (GLvars.playerX > base.transform.position.x)
 				{
 					// The direction is written to static fields on all four bullet types, so it
 					// applies to every bullet of those types, not just the one spawned here.
@@ -147,14 +145,14 @@ public class monsterReal1 : MonoBehaviour {
 					sirenBullet.right = false;
 				}
 				AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/magicSound"), base.transform.position, GLvars.magicVol);
-				Object.Instantiate(this.bullet, new Vector3(base.transform.position.x, base.transform.position.y, (float)- 0.4), Quaternion.identity);
+				Object.Instantiate(this.bullet, new Vector3(base.transform.position.x, base.transform.position.y, -0.4f), Quaternion.identity);
 			}
 		}
 	}
 	
 	public virtual void OnCollisionEnter(Collision col)
 	{
-		if ((bool)col.gameObject.CompareTag("player"))
+		if (col.gameObject.CompareTag("player"))
 		{
 			if (GLvars.characterGender == "female")
 			{
@@ -162,23 +160,23 @@ public class monsterReal1 : MonoBehaviour {
 			}
 			else
 			{
-				if ((bool)(GLvars.characterGender == "male"))
+				if (GLvars.characterGender == "male")
 				{
 					AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/maleOuch"), base.transform.position, GLvars.ouchVol);
 				}
 			}
 			GLvars.charHealth -= 10;
-			if ((double)col.transform.position.x < base.transform.position.x)
+			if (col.transform.position.x < base.transform.position.x)
 			{ 
 				Vector3 vector = col.transform.position;
-				vector.x = col.transform.position.x - (float)GLvars.react;
+				vector.x = col.transform.position.x - GLvars.react;
 				col.transform.position = vector;
 			}
-			if ((double)col.transform.position.x >= base.transform.position.x)
+			if (col.transform.position.x >= base.transform.position.x)
 			{
-				Vector3 vector3 = col.transform.position;
-				vector3.x = col.transform.position.x + (float)GLvars.react;
-				col.transform.position = vector3;
+				Vector3 vector = col.transform.position;
+				vector.x = col.transform.position.x + GLvars.react;
+				col.transform.position = vector;
 			}
 		}
 	}

@@ -44,7 +44,6 @@ public class monsterReal2 : MonoBehaviour {
 	
 	// Use this for initialization
 	public virtual void  Start () {
-		bool die = true;
 		asked = false;
 		// Spawn x, truncated to an int, is the patrol home point the enemy walks back to.
 		position = (int)transform.position.x;
@@ -54,7 +53,7 @@ public class monsterReal2 : MonoBehaviour {
 		right = false;
 		hit = false;
 		// Levels 2 to 4 start enemies at 50 health; all other levels start them at 100.
-		if (GLvars.level2 == die || GLvars.level3 == die || GLvars.level4 == die)
+		if (GLvars.level2 == true || GLvars.level3 == true || GLvars.level4 == true)
 			health = 50;
 		else
 			health = 100;
@@ -67,14 +66,12 @@ public class monsterReal2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update () {
-		bool z = true;
-		
-		if (GLvars.seen == z)
+		if (GLvars.seen == true)
 			Debug.Log("Seen is true");
 		
 		// Fires once per enemy on level 8 when health reaches 50 or lower; asked stops it from
 		// repeating.
-		if (GLvars.level8 == z && health <=50 && !asked)
+		if (GLvars.level8 == true && health <=50 && !asked)
 		{
 			instructionScript.closed = false;
 			GLvars.ask = true;
@@ -130,9 +127,9 @@ public class monsterReal2 : MonoBehaviour {
 			GLvars.seen = false;
 		}
 		
-		if (right == z && !GLvars.pauseMon)
+		if (right == true && !GLvars.pauseMon)
 			GetComponent<SpriteRenderer>().sprite = monsRight[spriteIndex];
-		else if(left == z && !GLvars.pauseMon)
+		else if(left == true && !GLvars.pauseMon)
 			GetComponent<SpriteRenderer>().sprite = monsLeft[spriteIndex];
 		
 		
@@ -148,7 +145,7 @@ public class monsterReal2 : MonoBehaviour {
 			Destroy(this.gameObject);
 		}
 		
-		if (GLvars.seen == z)
+		if (GLvars.seen == true)
 			attack = true;
 		
 		if (!GLvars.seen)
@@ -157,25 +154,25 @@ public class monsterReal2 : MonoBehaviour {
 		
 		// Speed is 0.02 units per frame, so it depends on frame rate; pauseMon freezes both
 		// movement and sprite changes.
-		if (right == z && !GLvars.pauseMon)
+		if (right == true && !GLvars.pauseMon)
 		{
 			transform.position = new Vector3(transform.position.x + .02f, transform.position.y,transform.position.z);
 		}
-		else if (left == z && !GLvars.pauseMon)
+		else if (left == true && !GLvars.pauseMon)
 		{
 			transform.position = new Vector3(transform.position.x - .02f, transform.position.y,transform.position.z);
 		}
 		
-		if (attack == z)
+		if (attack == true)
 		{	currTime = Time.time;
 			
-			int k;
+			int fireDelay;
 			// Fires every 3 seconds on level 8 and every 5 seconds elsewhere.
-			if (GLvars.level8 == z)
-				k = 3;
+			if (GLvars.level8 == true)
+				fireDelay = 3;
 			else
-				k = 5;
-			if (currTime - initTime >= k)
+				fireDelay = 5;
+			if (currTime - initTime >= fireDelay)
 			{	initTime = Time.time;
 				// Sets the shared static direction on every bullet type; each bullet reads it in
 				// its own Start.
@@ -210,7 +207,7 @@ public class monsterReal2 : MonoBehaviour {
 						AudioSource.PlayClipAtPoint(Resources.Load("Sounds/gunSound") as AudioClip, 
 						                            transform.position, GLvars.gunVol);
 					// Level 8 bullets spawn 0.2 lower; z -0.4 draws them in front.
-					if (GLvars.level8 == z)
+					if (GLvars.level8 == true)
 						Instantiate(bullet, new Vector3(transform.position.x ,transform.position.y-.2f, -0.4f), Quaternion.identity);
 					else
 						Instantiate(bullet, new Vector3(transform.position.x, transform.position.y, -0.4f), Quaternion.identity);

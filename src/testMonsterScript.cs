@@ -42,7 +42,6 @@ public class testMonsterScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update () {
-		bool die = true;
 		// Dies below 10 rather than at 0, so a 5-damage hit at 10 leaves it alive at 5.
 		if (health<10)
 		{
@@ -67,7 +66,7 @@ public class testMonsterScript : MonoBehaviour {
 			GLvars.seen = true;
 		// Nothing in this class sets attack to true, so this firing code only runs if it is set
 		// from outside.
-		if (attack == die)
+		if (attack == true)
 		{	currTime = Time.time;
 			if (currTime - initTime >= 3)
 			{	initTime = Time.time;
