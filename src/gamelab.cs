@@ -40,7 +40,7 @@ public class letterScript: UnityEngine.MonoBehaviour
         UnityEngine.GUI.skin = customSkin;
         // With the 200×200 defaults: x = centre - 100 + 10, y = centre + 100 + 125, size 200×50
         // (200/4).
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect(halfScreenW - halfButtonW + 10, halfScreenH + halfButtonH + 125, (float)(buttonW), (float)(buttonH / 4)), "Board Ship"))
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(halfScreenW - halfButtonW + 10, halfScreenH + halfButtonH + 125, buttonW, buttonH / 4), "Board Ship"))
             UnityEngine.Application.LoadLevel("charSelection");
     }
 
@@ -112,7 +112,7 @@ public class lockerScript: UnityEngine.MonoBehaviour
     {
         UnityEngine.GUI.skin = customSkin;
         // The button is drawn only once the last dialogue line (count 4) is reached.
-        if (count >= 4 && UnityEngine.GUI.Button(new UnityEngine.Rect(halfScreenW - halfButtonW, halfScreenH + halfButtonH, (float)(buttonW), (float)(buttonH / 2)), "Start Your Adventure"))
+        if (count >= 4 && UnityEngine.GUI.Button(new UnityEngine.Rect(halfScreenW - halfButtonW, halfScreenH + halfButtonH, buttonW, buttonH / 2), "Start Your Adventure"))
             UnityEngine.Application.LoadLevel("map");
     }
 
@@ -160,7 +160,7 @@ public class winScript: UnityEngine.MonoBehaviour
     public override void OnGUI()
     {
         UnityEngine.GUI.skin = customSkin;
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect(halfScreenW - halfButtonW + 10, halfScreenH + halfButtonH + 125, (float)(buttonW), (float)(buttonH / 4)), "Credits"))
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(halfScreenW - halfButtonW + 10, halfScreenH + halfButtonH + 125, buttonW, buttonH / 4), "Credits"))
             UnityEngine.Application.LoadLevel("credits");
     }
 
@@ -174,7 +174,6 @@ public class IsEnd: UnityEngine.MonoBehaviour
     }
     public override void Update()
     {
-        bool victory = true;
         // Reaching this marker with gold still missing only clears charScript.right; the check
         // below sets it back once the player is left of the marker, so the marker works as a wall
         // until all gold is collected.
@@ -193,21 +192,21 @@ public class IsEnd: UnityEngine.MonoBehaviour
                 GLvars.wonLevel = true;
                 // Every level flag that is currently true gets its won flag set, not just one, so
                 // this relies on only the current level's flag being true.
-                if (GLvars.level1 == victory)
+                if (GLvars.level1 == true)
                     GLvars.level1won = true;
-                if (GLvars.level2 == victory)
+                if (GLvars.level2 == true)
                     GLvars.level2won = true;
-                if (GLvars.level3 == victory)
+                if (GLvars.level3 == true)
                     GLvars.level3won = true;
-                if (GLvars.level4 == victory)
+                if (GLvars.level4 == true)
                     GLvars.level4won = true;
-                if (GLvars.level5 == victory)
+                if (GLvars.level5 == true)
                     GLvars.level5won = true;
-                if (GLvars.level6 == victory)
+                if (GLvars.level6 == true)
                     GLvars.level6won = true;
-                if (GLvars.level7 == victory)
+                if (GLvars.level7 == true)
                     GLvars.level7won = true;
-                if (GLvars.level8 == victory)
+                if (GLvars.level8 == true)
                     GLvars.level8won = true;
                 UnityEngine.Application.LoadLevel("map");
             }
@@ -247,35 +246,31 @@ public class apolloBullet: UnityEngine.MonoBehaviour
     public UnityEngine.GameObject blinder;
     public override void Start()
     {
-        bool yes = true;
         moving = true;
         // Like bulletScript, the direction is fixed at spawn from the static flag; later changes
         // to apolloBullet.right affect only new shots.
         realRight = right;
         origPos = transform.position.x;
-        if (realRight == yes)
+        if (realRight == true)
         {
-            int one = 180;
-            UnityEngine.Quaternion yup = transform.rotation;
-            yup.y = one;
-            transform.rotation = yup;
+            UnityEngine.Quaternion rotation = transform.rotation;
+            rotation.y = 180;
+            transform.rotation = rotation;
         }
     }
     public override void Update()
     {
         if (!realRight)
         {
-            float pos = transform.position.x - 0.05f;
-            UnityEngine.Vector3 posit = transform.position;
-            posit.x = pos;
-            transform.position = posit;
+            UnityEngine.Vector3 position = transform.position;
+            position.x = transform.position.x - 0.05f;
+            transform.position = position;
         }
         else
         {
-            float pos = transform.position.x + 0.05f;
-            UnityEngine.Vector3 posit = transform.position;
-            posit.x = pos;
-            transform.position = posit;
+            UnityEngine.Vector3 position = transform.position;
+            position.x = transform.position.x + 0.05f;
+            transform.position = position;
         }
     }
     public override void OnCollisionEnter(UnityEngine.Collision col)
@@ -368,17 +363,15 @@ public class bulletScript: UnityEngine.MonoBehaviour
         {
             if (realRight == true)
             {
-                float pos = transform.position.x + 0.05f;
-                UnityEngine.Vector3 posit = transform.position;
-                posit.x = pos;
-                transform.position = posit;
+                UnityEngine.Vector3 position = transform.position;
+                position.x = transform.position.x + 0.05f;
+                transform.position = position;
             }
             else
             {
-                float pos = transform.position.x - 0.05f;
-                UnityEngine.Vector3 posit = transform.position;
-                posit.x = pos;
-                transform.position = posit;
+                UnityEngine.Vector3 position = transform.position;
+                position.x = transform.position.x - 0.05f;
+                transform.position = position;
             }
         }
         // Range limit of 5 units either side of the spawn x. At 0.05 per frame that is 100 frames,
@@ -399,17 +392,15 @@ public class bulletScript: UnityEngine.MonoBehaviour
             // GLvars.react; a bullet at exactly the monster's x pushes it left.
             if (transform.position.x < col.transform.position.x)
             {
-                float pos = col.transform.position.x + GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x + GLvars.react;
+                col.transform.position = position;
             }
             if (transform.position.x >= col.transform.position.x)
             {
-                float pos = col.transform.position.x - GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x - GLvars.react;
+                col.transform.position = position;
             }
             moving = false;
             UnityEngine.Object.Destroy(gameObject);
@@ -421,17 +412,15 @@ public class bulletScript: UnityEngine.MonoBehaviour
             UnityEngine.Debug.Log("AAAHHHHHHH I got hit! My health is " + hb.health);
             if (transform.position.x < col.transform.position.x)
             {
-                float pos = col.transform.position.x + GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x + GLvars.react;
+                col.transform.position = position;
             }
             if (transform.position.x >= col.transform.position.x)
             {
-                float pos = col.transform.position.x - GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x - GLvars.react;
+                col.transform.position = position;
             }
             moving = false;
             UnityEngine.Object.Destroy(gameObject);
@@ -442,17 +431,15 @@ public class bulletScript: UnityEngine.MonoBehaviour
             hb.health = hb.health - GLvars.bulletDamage;
             if (transform.position.x < col.transform.position.x)
             {
-                float pos = col.transform.position.x + GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x + GLvars.react;
+                col.transform.position = position;
             }
             if (transform.position.x >= col.transform.position.x)
             {
-                float pos = col.transform.position.x - GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x - GLvars.react;
+                col.transform.position = position;
             }
             moving = false;
             UnityEngine.Object.Destroy(gameObject);
@@ -464,17 +451,15 @@ public class bulletScript: UnityEngine.MonoBehaviour
             testMonsterScript.health = testMonsterScript.health - GLvars.bulletDamage;
             if (transform.position.x < col.transform.position.x)
             {
-                float pos = col.transform.position.x + GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x + GLvars.react;
+                col.transform.position = position;
             }
             if (transform.position.x >= col.transform.position.x)
             {
-                float pos = col.transform.position.x - GLvars.react;
-                UnityEngine.Vector3 posit = col.transform.position;
-                posit.x = pos;
-                col.transform.position = posit;
+                UnityEngine.Vector3 position = col.transform.position;
+                position.x = col.transform.position.x - GLvars.react;
+                col.transform.position = position;
             }
             moving = false;
             UnityEngine.Object.Destroy(gameObject);
@@ -506,17 +491,15 @@ public class calypsoBullet: UnityEngine.MonoBehaviour
     {
         if (!realRight)
         {
-            float pos = transform.position.x - 0.05f;
-            UnityEngine.Vector3 posit = transform.position;
-            posit.x = pos;
-            transform.position = posit;
+            UnityEngine.Vector3 position = transform.position;
+            position.x = transform.position.x - 0.05f;
+            transform.position = position;
         }
         else
         {
-            float pos = transform.position.x + 0.05f;
-            UnityEngine.Vector3 posit = transform.position;
-            posit.x = pos;
-            transform.position = posit;
+            UnityEngine.Vector3 position = transform.position;
+            position.x = transform.position.x + 0.05f;
+            transform.position = position;
         }
     }
     public override void OnCollisionEnter(UnityEngine.Collision col)
@@ -567,12 +550,12 @@ public class cameraMapScript: UnityEngine.MonoBehaviour
 {
     public override void Start()
     {
-        UnityEngine.AudioSource audioDos;
-        audioDos = (UnityEngine.AudioSource)gameObject.AddComponent("AudioSource");
-        audioDos.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/Music/Travel");
-        audioDos.volume = GLvars.musicVol;
-        audioDos.loop = true;
-        audioDos.Play();
+        UnityEngine.AudioSource audioSource;
+        audioSource = (UnityEngine.AudioSource)gameObject.AddComponent("AudioSource");
+        audioSource.clip = (UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/Music/Travel");
+        audioSource.volume = GLvars.musicVol;
+        audioSource.loop = true;
+        audioSource.Play();
     }
     public override void Update()
     {
@@ -606,14 +589,12 @@ public class cameraScript: UnityEngine.MonoBehaviour
     {
         // Copies the player's x and y and keeps the camera's own z, so the view distance stays
         // fixed.
-        float pos = player.transform.position.x;
-        UnityEngine.Vector3 posit = transform.position;
-        posit.x = pos;
-        transform.position = posit;
-        pos = player.transform.position.y;
-        posit = transform.position;
-        posit.y = pos;
-        transform.position = posit;
+        UnityEngine.Vector3 position = transform.position;
+        position.x = player.transform.position.x;
+        transform.position = position;
+        position = transform.position;
+        position.y = player.transform.position.y;
+        transform.position = position;
     }
 
     public override void Main() { }
