@@ -13,30 +13,29 @@ public class LevelSelector : MonoBehaviour {
 	public GUIText f;
 	public GUIText g;
 	public GUIText h;
-	public virtual void  Start () {bool go = true;
+	public virtual void  Start () {
 		Screen.showCursor = false;
 		// The special hint shows only until level 1 is won.
-		if (GLvars.level1won != go)
+		if (GLvars.level1won != true)
 			specialTxt.enabled = true;
 		else
 			specialTxt.enabled= false;
 		
-		if (GLvars.level1won == go)
+		if (GLvars.level1won == true)
 		{
 			b.enabled = true;
 			c.enabled = true;
 			d.enabled = true;}
 		
-		if (GLvars.level2won == go && GLvars.level3won == go && GLvars.level4won == go)
+		if (GLvars.level2won == true && GLvars.level3won == true && GLvars.level4won == true)
 		{e.enabled = true;
 			f.enabled = true;
 			g.enabled = true;
 		}
-		if (GLvars.level5won == go && GLvars.level6won == go && GLvars.level7won == go)
+		if (GLvars.level5won == true && GLvars.level6won == true && GLvars.level7won == true)
 			h.enabled = true;}
 	
 	public virtual void  Update () {
-		bool go = true;
 		if (Input.GetKeyDown("a"))
 		{
 			// Exactly one level flag must be true; enemy health, fire rate and sounds read these
@@ -55,7 +54,7 @@ public class LevelSelector : MonoBehaviour {
 			charScript.swordIndex =0;
 			Screen.showCursor = true;
 			Application.LoadLevel("introLevel1");}
-		if (Input.GetKeyDown("b") && GLvars.level1won == go)
+		if (Input.GetKeyDown("b") && GLvars.level1won == true)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=true;
@@ -72,7 +71,7 @@ public class LevelSelector : MonoBehaviour {
 				GLvars.bulletDamage = 5;}
 			Application.LoadLevel("introLevel2");
 		}
-		if (Input.GetKeyDown("c") && GLvars.level1won == go)
+		if (Input.GetKeyDown("c") && GLvars.level1won == true)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;
@@ -93,7 +92,7 @@ public class LevelSelector : MonoBehaviour {
 				charScript.gunIndex = -1;
 			Application.LoadLevel("introLevel3");
 		}
-		if (Input.GetKeyDown("d") && GLvars.level1won == go)
+		if (Input.GetKeyDown("d") && GLvars.level1won == true)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;
@@ -112,7 +111,7 @@ public class LevelSelector : MonoBehaviour {
 				charScript.swordIndex = 0;
 			Application.LoadLevel("introLevel4");
 		}
-		if (Input.GetKeyDown("e") && GLvars.level2won == go && GLvars.level3won == go && GLvars.level4won == go)
+		if (Input.GetKeyDown("e") && GLvars.level2won == true && GLvars.level3won == true && GLvars.level4won == true)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;
@@ -129,7 +128,7 @@ public class LevelSelector : MonoBehaviour {
 			
 			Application.LoadLevel("introLevel5");
 		}
-		if (Input.GetKeyDown("f") && GLvars.level2won == go && GLvars.level3won == go && GLvars.level4won == go)
+		if (Input.GetKeyDown("f") && GLvars.level2won == true && GLvars.level3won == true && GLvars.level4won == true)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;
@@ -146,7 +145,7 @@ public class LevelSelector : MonoBehaviour {
 			GLvars.swordDamage = 15;
 			Application.LoadLevel("introLevel6");
 		}
-		if (Input.GetKeyDown("g") && GLvars.level2won == go && GLvars.level3won == go && GLvars.level4won == go)
+		if (Input.GetKeyDown("g") && GLvars.level2won == true && GLvars.level3won == true && GLvars.level4won == true)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;
@@ -163,7 +162,7 @@ public class LevelSelector : MonoBehaviour {
 			GLvars.hookHeight = 4;
 			Application.LoadLevel("introLevel7");
 		}
-		if (Input.GetKeyDown("h") && GLvars.level5won == go && GLvars.level6won == go && GLvars.level7won == go)
+		if (Input.GetKeyDown("h") && GLvars.level5won == true && GLvars.level6won == true && GLvars.level7won == true)
 		{
 			GLvars.level1 = false;
 			GLvars.level2=false;

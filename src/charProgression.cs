@@ -51,9 +51,8 @@ public virtual void Update() {
 }
 
 public virtual void OnGUI() {
-    bool b = true;
     GUI.skin = customSkin;
-    if (showBox == b) {
+    if (showBox == true) {
         // Centres the 500 by 500 panel using the screen size read once in Start; a later resize
         // leaves it off centre.
         GUI.BeginGroup(new Rect(halfScreenW - halfPromptW, halfScreenH - halfPromptH, winPromptW, winPromptH));

@@ -46,17 +46,16 @@ public class instructionScript : MonoBehaviour {
 	{
 		// Each level block below checks a separate GLvars flag; if two were set at once, both
 		// would run and the later block's text would win.
-		bool flag = true;
 		// Later checks in this block override earlier ones in the same frame, so the hint shown is
 		// the furthest step reached, not the latest key pressed.
-		if (GLvars.level1 == flag)
+		if (GLvars.level1 == true)
 		{
 			// The gold target is rewritten every frame while the level is active, so the values
 			// set in Start and elsewhere only last until the first Update.
 			GLvars.totalGold = 20;
 			// resetIns sends the first-island tutorial back to the move and jump hints, then
 			// clears itself so it acts once.
-			if (GLvars.resetIns == flag)
+			if (GLvars.resetIns == true)
 			{
 				this.moved = false;
 				this.jumped = false;
@@ -71,11 +70,11 @@ public class instructionScript : MonoBehaviour {
 			{
 				this.jumped = true;
 			}
-			if (this.moved == flag)
+			if (this.moved == true)
 			{
 				this.instructionText.text = "Good job! Now press the \n up key to jump";
 			}
-			if (this.jumped == flag)
+			if (this.jumped == true)
 			{
 				this.instructionText.text = "Great! Now walk over \n those coins on the \n ground. The Captain \n expects you to collect \n a certain amount of \n gold on each island, \n shown on the top right.";
 			}
@@ -85,11 +84,11 @@ public class instructionScript : MonoBehaviour {
 			{
 				this.instructionText.text = "Good job! Now let's jump \n onto the box to your \n right. Walk up to the box \n and press the up key.";
 			}
-			if (GLvars.jumpOnBox == flag)
+			if (GLvars.jumpOnBox == true)
 			{
 				this.instructionText.text = "Now keep climbing up \n these boxes until you \n get to the other side \n of the pile.";
 			}
-			if (GLvars.seen == flag)
+			if (GLvars.seen == true)
 			{
 				this.lancaster.renderer.enabled = false;
 				this.davey.renderer.enabled = true;
@@ -114,7 +113,7 @@ public class instructionScript : MonoBehaviour {
 				this.instructionText.text = "Now collect your treasure! \n In order to leave any island,\n you walk to the  right\n until you return to the map.";
 			}
 		}
-		if (GLvars.level2 == flag)
+		if (GLvars.level2 == true)
 		{
 			GLvars.totalGold = 60;
 			// The opening gun hint stays until a shot is fired or the panel is closed with 'x'.
@@ -135,7 +134,7 @@ public class instructionScript : MonoBehaviour {
 			// When the player has been bested, the panel and the retry text come back. Unlike the
 			// first island, this block leaves resetIns set, so the text is reapplied every frame
 			// until 'x' clears it.
-			if (GLvars.resetIns == flag && !instructionScript.closed && !GLvars.wonLevel)
+			if (GLvars.resetIns == true && !instructionScript.closed && !GLvars.wonLevel)
 			{
 				GLvars.monsterDead = false;
 				instructionScript.closed = false;
@@ -167,7 +166,7 @@ public class instructionScript : MonoBehaviour {
 				GLvars.resetIns = false;
 			}
 		}
-		if (GLvars.level3 == flag)
+		if (GLvars.level3 == true)
 		{
 			GLvars.totalGold = 50;
 			if (!instructionScript.closed)
@@ -180,11 +179,11 @@ public class instructionScript : MonoBehaviour {
 			{
 				this.swordSelect = true;
 			}
-			if (this.swordSelect == flag && !instructionScript.closed)
+			if (this.swordSelect == true && !instructionScript.closed)
 			{
 				this.instructionText.text = "This sword works just \n like your wooden sword \n did. Press the space bar \n to stab. \n Press \'x\' to continue.";
 			}
-			if (GLvars.resetIns == flag && !instructionScript.closed && !GLvars.wonLevel)
+			if (GLvars.resetIns == true && !instructionScript.closed && !GLvars.wonLevel)
 			{
 				GLvars.monsterDead = false;
 				instructionScript.closed = false;
@@ -211,7 +210,7 @@ public class instructionScript : MonoBehaviour {
 				this.instructionText.text = string.Empty;
 			}
 		}
-		if (GLvars.level4 == flag)
+		if (GLvars.level4 == true)
 		{
 			GLvars.totalGold = 50;
 			// landed stops the earlier hook hints from writing over the success message after the
@@ -230,14 +229,14 @@ public class instructionScript : MonoBehaviour {
 			{
 				this.instructionText.text = "Stand below the branch and \n press the space bar to fire \n the grappling hook.";
 			}
-			if (GLvars.hookLanded == flag && !instructionScript.closed && !this.landed)
+			if (GLvars.hookLanded == true && !instructionScript.closed && !this.landed)
 			{
 				this.landed = true;
 				this.instructionText.text = "Great job! Keep exploring \n the island and defend \n yourself from Circe and \n her pigs. \n Press \'x\' to continue.";
 			}
 			// Only this block and the first island clear resetIns, so the retry text is shown once
 			// here.
-			if (GLvars.resetIns == flag && !instructionScript.closed && !GLvars.wonLevel)
+			if (GLvars.resetIns == true && !instructionScript.closed && !GLvars.wonLevel)
 			{
 				GLvars.monsterDead = false;
 				instructionScript.closed = false;
@@ -263,14 +262,14 @@ public class instructionScript : MonoBehaviour {
 				this.instructionText.text = string.Empty;
 			}
 		}
-		if (GLvars.level5 == flag)
+		if (GLvars.level5 == true)
 		{
 			GLvars.totalGold = 70;
 			if (!instructionScript.closed)
 			{
 				this.instructionText.text = "You now have a new gun \n that can do more damage. \n Be careful...if Calypso \n hits you with her magic,\n you may get confused \n about what is left and \n what is right. \n Press \'x\' to continue.";
 			}
-			if (GLvars.resetIns == flag && !instructionScript.closed && !GLvars.wonLevel)
+			if (GLvars.resetIns == true && !instructionScript.closed && !GLvars.wonLevel)
 			{
 				GLvars.monsterDead = false;
 				instructionScript.closed = false;
@@ -296,14 +295,14 @@ public class instructionScript : MonoBehaviour {
 				this.instructionText.text = string.Empty;
 			}
 		}
-		if (GLvars.level6 == flag)
+		if (GLvars.level6 == true)
 		{
 			GLvars.totalGold = 60;
 			if (!instructionScript.closed)
 			{
 				this.instructionText.text = "You now have a new sword \n that can do more damage. \n Try not to fall in the water.\n Be careful, if a Siren \n hits you with her magic, \n you may be slowed down. \n Press \'x\' to continue.";
 			}
-			if (GLvars.resetIns == flag && !instructionScript.closed && !GLvars.wonLevel)
+			if (GLvars.resetIns == true && !instructionScript.closed && !GLvars.wonLevel)
 			{
 				GLvars.monsterDead = false;
 				instructionScript.closed = false;
@@ -329,14 +328,14 @@ public class instructionScript : MonoBehaviour {
 				this.instructionText.text = string.Empty;
 			}
 		}
-		if (GLvars.level7 == flag)
+		if (GLvars.level7 == true)
 		{
 			GLvars.totalGold = 90;
 			if (!instructionScript.closed)
 			{
 				this.instructionText.text = "You now have a new \n grappling hook that can \n reach greater heights. \n Be careful, if Apollo's arrows \n hit you, you may be blinded. \n Press \'x\' to continue.";
 			}
-			if (GLvars.resetIns == flag && !instructionScript.closed && !GLvars.wonLevel)
+			if (GLvars.resetIns == true && !instructionScript.closed && !GLvars.wonLevel)
 			{
 				GLvars.monsterDead = false;
 				instructionScript.closed = false;
@@ -362,7 +361,7 @@ public class instructionScript : MonoBehaviour {
 				this.instructionText.text = string.Empty;
 			}
 		}
-		if (GLvars.level8 == flag)
+		if (GLvars.level8 == true)
 		{
 			GLvars.totalGold = 50;
 			// answered stops the greeting and the offer from coming back once the player has
@@ -373,7 +372,7 @@ public class instructionScript : MonoBehaviour {
 			}
 			// While the offer is open, monsters are paused and the current weapon is saved in
 			// weapon once, then unequipped. Nothing shown here restores the saved weapon.
-			if (GLvars.ask == flag && !instructionScript.closed && !this.answered)
+			if (GLvars.ask == true && !instructionScript.closed && !this.answered)
 			{
 				this.back.renderer.enabled = true;
 				this.davey.renderer.enabled = true;
@@ -385,7 +384,7 @@ public class instructionScript : MonoBehaviour {
 			}
 			// Accepting keeps ask set, so the 'm' check below can still send the player back to
 			// the map.
-			if (GLvars.ask == flag && Input.GetKeyDown("y") && !instructionScript.closed && !this.answered)
+			if (GLvars.ask == true && Input.GetKeyDown("y") && !instructionScript.closed && !this.answered)
 			{
 				this.answered = true;
 				GLvars.pauseMon = false;
@@ -393,7 +392,7 @@ public class instructionScript : MonoBehaviour {
 			}
 			// Refusing resets the Captain component's health to 100 and equips the gun. This check
 			// does not require that the offer was still unanswered.
-			if (GLvars.ask == flag && Input.GetKeyDown("n") && !instructionScript.closed)
+			if (GLvars.ask == true && Input.GetKeyDown("n") && !instructionScript.closed)
 			{
 				GLvars.ask = false;
 				this.answered = true;
@@ -407,7 +406,7 @@ public class instructionScript : MonoBehaviour {
 			}
 			// answered is reset before leaving so that the offer can be made again on a later
 			// visit.
-			if (GLvars.ask == flag && Input.GetKeyDown("m"))
+			if (GLvars.ask == true && Input.GetKeyDown("m"))
 			{
 				GLvars.ask = false;
 				this.answered = false;
@@ -415,7 +414,7 @@ public class instructionScript : MonoBehaviour {
 			}
 			// Handing over the fleece needs Enter plus the fleeceGot flag, and it leaves this
 			// scene for endConvo.
-			if (Input.GetKeyDown(KeyCode.Return) && GLvars.fleeceGot == flag && GLvars.level8 == flag)
+			if (Input.GetKeyDown(KeyCode.Return) && GLvars.fleeceGot == true && GLvars.level8 == true)
 			{
 				GLvars.fleeceGiven = true;
 				Application.LoadLevel("endConvo");

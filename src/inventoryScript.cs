@@ -50,7 +50,7 @@ public class inventoryScript : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if ((bool)Input.GetKeyDown("i"))
+		if (Input.GetKeyDown("i"))
 		{
 			this.showBox = !this.showBox;
 			print(this.showBox);
@@ -59,24 +59,23 @@ public class inventoryScript : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.skin = this.customSkin;
 		// The cursor is shown only while the inventory is open.
 		if (!this.showBox)
 		{
 			Screen.showCursor = false;
 		}
-		if (this.showBox == flag)
+		if (this.showBox == true)
 		{
 			Screen.showCursor = true;
-			GUI.BeginGroup(new Rect(this.halfScreenW - (float)this.halfPromptW, this.halfScreenH - (float)this.halfPromptH, (float)this.winPromptW, (float)this.winPromptH));
-			GUI.Box(new Rect(0, 0, (float)this.winPromptW, (float)this.winPromptH), "Inventory");
+			GUI.BeginGroup(new Rect(this.halfScreenW - this.halfPromptW, this.halfScreenH - this.halfPromptH, this.winPromptW, this.winPromptH));
+			GUI.Box(new Rect(0, 0, this.winPromptW, this.winPromptH), "Inventory");
 			// Each slot draws the icon for the current index. An index of -1 draws "???" but still
 			// equips that weapon. A sword index other than 0, 1 or 2, or a gun or hook index other
 			// than -1, 0 or 1, leaves the slot blank.
 			if (charScript.swordIndex == 0)
 			{
-				if ((bool)GUI.Button(new Rect(25, 25, 200, 200), this.sword0))
+				if (GUI.Button(new Rect(25, 25, 200, 200), this.sword0))
 				{
 					print("Sword");
 					GLvars.currWeapon = "sword";
@@ -87,7 +86,7 @@ public class inventoryScript : MonoBehaviour
 			{
 				if (charScript.swordIndex == 1)
 				{
-					if ((bool)GUI.Button(new Rect(25, 25, 200, 200), this.sword1))
+					if (GUI.Button(new Rect(25, 25, 200, 200), this.sword1))
 					{
 						print("Sword");
 						GLvars.currWeapon = "sword";
@@ -98,7 +97,7 @@ public class inventoryScript : MonoBehaviour
 				{
 					// The index is tested before the button call so that no button is drawn for an
 					// index outside the listed values.
-					if ((charScript.swordIndex == 2 && (bool)GUI.Button(new Rect(25, 25, 200, 200), this.sword2)))
+					if (charScript.swordIndex == 2 && GUI.Button(new Rect(25, 25, 200, 200), this.sword2))
 					{
 						print("Sword");
 						GLvars.currWeapon = "sword";
@@ -108,7 +107,7 @@ public class inventoryScript : MonoBehaviour
 			}
 			if (charScript.gunIndex == -1)
 			{
-				if ((bool)GUI.Button(new Rect(250, 25, 200, 200), "???"))
+				if (GUI.Button(new Rect(250, 25, 200, 200), "???"))
 				{
 					print("Gun");
 					GLvars.currWeapon = "gun";
@@ -119,7 +118,7 @@ public class inventoryScript : MonoBehaviour
 			{
 				if (charScript.gunIndex == 0)
 				{
-					if ((bool)GUI.Button(new Rect(250, 25, 200, 200), this.gun0))
+					if (GUI.Button(new Rect(250, 25, 200, 200), this.gun0))
 					{
 						print("Gun");
 						GLvars.currWeapon = "gun";
@@ -128,7 +127,7 @@ public class inventoryScript : MonoBehaviour
 				}
 				else
 				{
-					if ((charScript.gunIndex == 1 && (bool)GUI.Button(new Rect(250, 25, 200, 200), this.gun1)))
+					if (charScript.gunIndex == 1 && GUI.Button(new Rect(250, 25, 200, 200), this.gun1))
 					{
 						print("Gun");
 						GLvars.currWeapon = "gun";
@@ -138,7 +137,7 @@ public class inventoryScript : MonoBehaviour
 			}
 			if (charScript.hookIndex == -1)
 			{
-				if ((bool)GUI.Button(new Rect(25, 250, 200, 200), "???"))
+				if (GUI.Button(new Rect(25, 250, 200, 200), "???"))
 				{
 					print("Hook");
 					GLvars.currWeapon = "hook";
@@ -149,7 +148,7 @@ public class inventoryScript : MonoBehaviour
 			{
 				if (charScript.hookIndex == 0)
 				{
-					if ((bool)GUI.Button(new Rect(25, 250, 200, 200), this.hook0))
+					if (GUI.Button(new Rect(25, 250, 200, 200), this.hook0))
 					{
 						print("Hook");
 						GLvars.currWeapon = "hook";
@@ -158,7 +157,7 @@ public class inventoryScript : MonoBehaviour
 				}
 				else
 				{
-					if ((charScript.hookIndex == 1 && (bool)GUI.Button(new Rect(25, 250, 200, 200), this.hook1)))
+					if (charScript.hookIndex == 1 && GUI.Button(new Rect(25, 250, 200, 200), this.hook1))
 					{
 						print("Hook");
 						GLvars.currWeapon = "hook";
@@ -166,7 +165,7 @@ public class inventoryScript : MonoBehaviour
 					}
 				}
 			}
-			if ((bool)GUI.Button(new Rect(250, 250, 200, 200), this.unequipped))
+			if (GUI.Button(new Rect(250, 250, 200, 200), this.unequipped))
 			{
 				print("Unequipped");
 				GLvars.currWeapon = "unequipped";
@@ -174,7 +173,7 @@ public class inventoryScript : MonoBehaviour
 			}
 			// The close button sits in the window's top-right corner, buttonW by buttonH, at 450,0
 			// with the defaults.
-			if ((bool)GUI.Button(new Rect(this.winPromptW - this.buttonW, 0, this.buttonW, this.buttonH), "X"))
+			if (GUI.Button(new Rect(this.winPromptW - this.buttonW, 0, this.buttonW, this.buttonH), "X"))
 			{
 				print("BEEP BOOP");
 				this.showBox = false;

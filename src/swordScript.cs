@@ -14,10 +14,10 @@ public class swordScript : MonoBehaviour {
 	public virtual void  Update () {
 	}
 	
-	public virtual void  OnCollisionEnter ( Collision col  )   {bool go = true;
+	public virtual void  OnCollisionEnter ( Collision col  )   {
 		
 		//hit monster1//
-		if (col.gameObject.CompareTag("monster") && charScript.attack == go)
+		if (col.gameObject.CompareTag("monster") && charScript.attack == true)
 		{
 			// testMonsterScript.health is static, so this hits every test monster at once, not
 			// only the one touched.
@@ -32,7 +32,7 @@ public class swordScript : MonoBehaviour {
 			if (transform.position.x >= col.transform.position.x)
 				col.transform.position = new Vector3(col.transform.position.x - GLvars.react, col.transform.position.y,col.transform.position.z);}
 		
-		if (col.gameObject.CompareTag("monster1") && charScript.attack == go)
+		if (col.gameObject.CompareTag("monster1") && charScript.attack == true)
 		{
 			// A monster1-tagged object must carry monsterReal, and the same holds for monster3
 			// with monsterReal1 and monster2 with monsterReal2.
@@ -43,7 +43,7 @@ public class swordScript : MonoBehaviour {
 			if (transform.position.x >= col.transform.position.x)
 				col.transform.position = new Vector3(col.transform.position.x - GLvars.react, col.transform.position.y,col.transform.position.z);}
 		//hit monster 3//
-		if (col.gameObject.CompareTag("monster3") && charScript.attack == go)
+		if (col.gameObject.CompareTag("monster3") && charScript.attack == true)
 		{
 			monsterReal1 cycl = (monsterReal1)col.gameObject.GetComponent(typeof(monsterReal1));
 			cycl.health = (int)(cycl.health - GLvars.swordDamage);
@@ -53,7 +53,7 @@ public class swordScript : MonoBehaviour {
 				col.transform.position = new Vector3(col.transform.position.x - GLvars.react, col.transform.position.y,col.transform.position.z);}
 		
 		//hit monster2//
-		if (col.gameObject.CompareTag("monster2") && charScript.attack == go)
+		if (col.gameObject.CompareTag("monster2") && charScript.attack == true)
 		{
 			monsterReal2 cycl = (monsterReal2)col.gameObject.GetComponent(typeof(monsterReal2));
 			cycl.health = (int)(cycl.health - GLvars.swordDamage);
