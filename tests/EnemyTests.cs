@@ -1,4 +1,4 @@
-// The enemies and the training box: jobs 14 to 17.
+// The enemies and the training box.
 using UnityEngine;
 using Xunit;
 

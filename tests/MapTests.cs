@@ -1,4 +1,4 @@
-// The island map and its four other forms: job 6.
+// The island map and its four other forms.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Music and the camera: job 27.
+// Music and the camera.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// The inventory and the stats panel: jobs 11 and 12.
+// The inventory and the stats panel.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// The player: walking and jumping, weapons, health and the HUD, and PlayerController: jobs 8 to 10 and 28.
+// The player: walking and jumping, weapons, health and the HUD, and PlayerController.
 using System;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// The title, story and menu screens: jobs 1 to 5, 7 and 24 to 26.
+// The title, story and menu screens.
 using UnityEngine;
 using Xunit;
 

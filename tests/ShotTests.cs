@@ -1,4 +1,4 @@
-// The player's bullet, the enemies' shots and the sword: jobs 18 to 20.
+// The player's bullet, the enemies' shots and the sword.
 using System;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// The islands' tutorial and the Captain's offer: job 13.
+// The islands' tutorial and the Captain's offer.
 using UnityEngine;
 using Xunit;
 

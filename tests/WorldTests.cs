@@ -1,4 +1,4 @@
-// Pickups, ground, walls, water and the islands' exits: jobs 21 to 23.
+// Pickups, ground, walls, water and the islands' exits.
 using System;
 using UnityEngine;
 using Xunit;
